@@ -1,0 +1,23 @@
+using Android.OS;
+using Android.Support.V4.App;
+using Android.Views;
+
+namespace FeedTracker
+{
+    /// <summary>
+    /// Fragment that only inflates the recipe layout; it holds no logic of its own.
+    /// </summary>
+    public class FragmentBuildRecipe : Fragment
+    {
+        public override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+        }
+
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            View view = inflater.Inflate(Resource.Layout.fragment_recipe, container, false);
+            return view;
+        }
+    }
+}

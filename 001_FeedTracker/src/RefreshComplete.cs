@@ -1,0 +1,7 @@
+namespace FeedTracker
+{
+    /// <summary>
+    /// Parameterless callback that is raised once a refresh has finished.
+    /// </summary>
+    public delegate void RefreshCompleteDelegate();
+}
