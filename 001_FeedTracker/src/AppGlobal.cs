@@ -1,8 +1,6 @@
 using Android.Content;
-using Android.Renderscripts;
 using Android.Views;
 using Android.Widget;
-using Com.Norrezo.Selvatro.Cloud.SenderReceiver;
 using Com.Norrezo.Wifi;
 using FeedTracker.Extensions;
 using Mono.Data.Sqlite;
@@ -27,6 +25,8 @@ namespace FeedTracker
         public static readonly bool LocalSupportDefault = false;
         public static readonly string IPAddressDefault = "192.168.1.1";
         public static readonly int IPPortDefault = 5527;
+        public static readonly string SmtpServerDefault = "smtp.office365.com";
+        public static readonly int SmtpPortDefault = 587;
         public static readonly string ConnectMethodDefault = "BT";
         public static readonly string FeedSheetTypeDefault = "3410"; // Csv3410, Csv3406, Aws12, Sheets and no-setting string comparisons must be lowercase
 
@@ -72,6 +72,8 @@ namespace FeedTracker
         public const string settingRegistrationStatus = "registrationState";
         public const string settingRegistrationData = "registrationData";
         public const string settingCurrentSupportCode = "currentSupportCode";
+        public const string settingSmtpServer = "smtpServer";
+        public const string settingSmtpPort = "smtpPort";
 
         public const string val = "Val";
 
@@ -491,6 +493,16 @@ namespace FeedTracker
                     string sql = String.Format(formatInsertDefaults, string.Empty, settingCurrentSupportCode);
                     Run_DB_Update(sql);
                 }
+                if (tblDefaults.Select(String.Format(formatSelectDescript, settingSmtpServer)).Length == 0)
+                {
+                    string sql = String.Format(formatInsertDefaults, SmtpServerDefault, settingSmtpServer);
+                    Run_DB_Update(sql);
+                }
+                if (tblDefaults.Select(String.Format(formatSelectDescript, settingSmtpPort)).Length == 0)
+                {
+                    string sql = String.Format(formatInsertDefaults, SmtpPortDefault, settingSmtpPort);
+                    Run_DB_Update(sql);
+                }
             }
             catch (Exception exc)
             {
@@ -518,7 +530,7 @@ namespace FeedTracker
                     MimeVersion = new Version(1, 0)
                 };
                 mimeMessage.From.Add(new MailboxAddress("NoReply", "noreply@mailer.example"));
-                mimeMessage.To.Add(new MailboxAddress(address));
+                mimeMessage.To.Add(new MailboxAddress("", address));
                 mimeMessage.Subject = subject;
                 mimeMessage.Headers.Add(MimeKit.HeaderId.ContentType, "text/html");
                 mimeMessage.Headers.Add(MimeKit.HeaderId.ContentDisposition, "inline");
@@ -546,7 +558,7 @@ namespace FeedTracker
                     // 15 second limit.
                     cancel.CancelAfter(15000);
 
-                    client.Connect("smtp.office365.com", 587, false, cancel.Token);
+                    client.Connect(GetValueFromDefaults(settingSmtpServer, SmtpServerDefault), Convert.ToInt32(GetValueFromDefaults(settingSmtpPort, SmtpPortDefault.ToString())), false, cancel.Token);
                     client.Authenticate("noreply@mailer.example", "<SMTP_PASSWORD>");
                     client.Send(mimeMessage);
                     client.Disconnect(true);
@@ -565,6 +577,59 @@ namespace FeedTracker
                 // Returns the innermost message, which usually names the actual socket or
                 // authentication cause.
                 return e.GetInnermostException().Message;
+            }
+        }
+        #endregion
+
+        #region Cloud
+        /// <summary>
+        /// Sends xml to url (an empty method means POST) and returns the reply, trimmed when trim
+        /// is true, with its lines in data. On failure it returns the error text and data is empty.
+        /// </summary>
+        public static string apiRequest(string method, string url, string xml, out string[] data, bool trim)
+        {
+            data = new string[0];
+            try
+            {
+                using (var client = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
+                {
+                    client.Headers[System.Net.HttpRequestHeader.ContentType] = "text/xml; charset=utf-8";
+                    string reply = client.UploadString(url, string.IsNullOrEmpty(method) ? "POST" : method, xml);
+                    if (trim)
+                        reply = reply.Trim();
+                    data = reply.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
+                    return reply;
+                }
+            }
+            catch (Exception e)
+            {
+                Log.Instance.Warn(e, $"AppGlobal.apiRequest: [{url}]");
+                return e.GetInnermostException().Message;
+            }
+        }
+
+        /// <summary>
+        /// Downloads the farm's feed sheets XML. errorMessage gets the cloud's error reply (Error,
+        /// NoXmlData or FarmIdNotFound) or the failure text, and stays empty otherwise.
+        /// </summary>
+        public static string Get_Feedsheets(string customerGuid, out string errorMessage)
+        {
+            errorMessage = string.Empty;
+            try
+            {
+                using (var client = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
+                {
+                    string reply = client.DownloadString("http://cloud.example/Get_Feedsheets.aspx?guid=" + Uri.EscapeDataString(customerGuid)).Trim();
+                    if (reply == Error || reply == NoXmlData || reply == FarmIdNotFound)
+                        errorMessage = reply;
+                    return reply;
+                }
+            }
+            catch (Exception e)
+            {
+                Log.Instance.Warn(e, "AppGlobal.Get_Feedsheets: Exception occurred.");
+                errorMessage = e.GetInnermostException().Message;
+                return string.Empty;
             }
         }
         #endregion

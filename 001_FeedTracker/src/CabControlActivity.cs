@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Threading.Tasks;
 using System.Timers;
 using Android.App;
-using Android.Animation;
 using Android.Graphics;
 using Android.OS;
 using Android.Views;

@@ -109,7 +109,7 @@ namespace FeedTracker
 
         void BtnEmailLogs_Click(object sender, EventArgs e)
         {
-           
+            SendEmailWithPrompt(EventLogActivity.EmailLogs);
         }
 
         protected override void OnResume()

@@ -141,14 +141,14 @@ namespace FeedTracker
 
         protected override void Send()
         {
-            this.SendEmailWithPrompt(this.EmailLogs);
+            this.SendEmailWithPrompt(EmailLogs);
         }
 
         /// <summary>
         /// Attaches the current log plus every file in the archive folder; an empty or null return
         /// means the send succeeded.
         /// </summary>
-        public string EmailLogs(string address)
+        public static string EmailLogs(string address)
         {
             var files = new List<string>();
             var eventLogFile = Log.Instance.EventLogFile;

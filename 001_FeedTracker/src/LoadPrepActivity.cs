@@ -3,7 +3,6 @@ using Android.Content;
 using Android.OS;
 using Android.Support.V7.Widget;
 using Android.Widget;
-using FeedTracker.Launch;
 using FeedTracker.Extensions;
 
 namespace FeedTracker

@@ -1,7 +1,6 @@
 namespace FeedTracker
 {
     using Android.Content;
-    using Java.IO;
     using NLog;
     using NLog.Config;
     using NLog.Layouts;

@@ -6,7 +6,6 @@ using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.Net;
-using Android.Net.Wifi;
 using Android.OS;
 using Android.Runtime;
 using Android.Text;

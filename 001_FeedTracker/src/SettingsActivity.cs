@@ -4,10 +4,10 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Runtime;
 using Android.Support.V7.Widget;
+using Android.Text;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using FeedTracker.Devices;
 using FeedTracker.DORVILOR_Services;
 using FeedTracker.Extensions;
 using Java.Lang;
@@ -389,6 +389,43 @@ namespace FeedTracker
 			RunOnUiThread(() =>
 			{
 				txtStatus.Text = msg;
+			});
+		}
+
+		/// <summary>
+		/// Rebuilds the list from CurrentSettings for the current GUID: a group per thousand of the
+		/// DAN code ("1xxx"), each child "ID SettingName = value". Callable from any thread.
+		/// </summary>
+		protected override void FnGetListData()
+		{
+			DataTable dt = new DataTable();
+			using (var da = new Mono.Data.Sqlite.SqliteDataAdapter("select * from CurrentSettings where GUID = @guid order by cast(ID as integer)", AppGlobal.connectionString))
+			{
+				da.SelectCommand.Parameters.AddWithValue("@guid", AppGlobal.GblGuid);
+				da.Fill(dt);
+			}
+
+			RunOnUiThread(() =>
+			{
+				listDataHeader.Clear();
+				listDataChild.Clear();
+				foreach (DataRow dr in dt.Rows)
+				{
+					string id = dr["ID"].ToString();
+					string header = id.Length > 3 ? id.Substring(0, id.Length - 3) + "xxx" : id;
+					if (!listDataChild.ContainsKey(header))
+					{
+						listDataHeader.Add(header);
+						listDataChild[header] = new List<string>();
+					}
+					// A choice setting stores the index of its value in the comma-separated Val.
+					string[] vals = dr["Val"].ToString().Split(',');
+					string value = dr["CValue"].ToString().Trim();
+					if (vals.Length > 1 && int.TryParse(value, out int index) && index >= 0 && index < vals.Length)
+						value = vals[index];
+					listDataChild[header].Add($"{id} {dr["SettingName"]} = {value}");
+				}
+				listAdapter.NotifyDataSetChanged();
 			});
 		}
 

@@ -4,7 +4,7 @@ using Android.Runtime;
 namespace Com.Norrezo.Wifi
 {
     [global::Android.Runtime.Register("com/norrezo/wifi/CabControlEvents", "", "Com.Norrezo.Wifi.ICabControlEventsInvoker")]
-    public partial interface ICabControlEvents : IJavaObject
+    public partial interface ICabControlEvents : IJavaObject, IDisposable
     {
 
         // Metadata.xml XPath method reference: path="/api/package[@name='com.norrezo.wifi']/interface[@name='CabControlEvents']/method[@name='on560LoadRecordUpdate']"

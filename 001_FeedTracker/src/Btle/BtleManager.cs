@@ -8,12 +8,12 @@ using Plugin.BLE;
 using Plugin.BLE.Abstractions;
 using Plugin.BLE.Abstractions.Contracts;
 using Plugin.BLE.Abstractions.EventArgs;
+using Plugin.BLE.Abstractions.Exceptions;
 using Plugin.BLE.Abstractions.Extensions;
 
-using FeedTracker.Tools;
 using FeedTracker.Extensions;
 
-using Log = FeedTracker.Tools.Log;
+using Log = FeedTracker.Log;
 
 namespace FeedTracker.Btle
 {

@@ -1,0 +1,41 @@
+// Stand-in for Android.Net.ConnectivityManager and NetworkInfo: the machine's own network state.
+using System.Linq;
+using System.Net.NetworkInformation;
+
+namespace Android.Net
+{
+    public class ConnectivityManager : Java.Lang.Object
+    {
+        public NetworkInfo ActiveNetworkInfo
+        {
+            get
+            {
+                NetworkInterface nic = NetworkInterface.GetAllNetworkInterfaces().FirstOrDefault(
+                    n => n.OperationalStatus == OperationalStatus.Up && n.NetworkInterfaceType != NetworkInterfaceType.Loopback);
+                if (nic == null)
+                {
+                    return null;
+                }
+                return new NetworkInfo(nic.NetworkInterfaceType == NetworkInterfaceType.Wireless80211 ? ConnectivityType.Wifi : ConnectivityType.Ethernet);
+            }
+        }
+    }
+
+    public class NetworkInfo : Java.Lang.Object
+    {
+        internal NetworkInfo(ConnectivityType type)
+        {
+            Type = type;
+        }
+
+        public bool IsConnected => true;
+
+        public ConnectivityType Type { get; }
+    }
+
+    public enum ConnectivityType
+    {
+        Wifi = 1,
+        Ethernet = 9
+    }
+}
