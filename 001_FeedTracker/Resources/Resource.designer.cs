@@ -86,6 +86,7 @@ namespace FeedTracker
             public const int btnPrint = 0x7f04001a;
             public const int btnPullAll = 0x7f04001b;
             public const int btnPushAll = 0x7f04001c;
+            public const int btnRefresh = 0x7f0400a7;
             public const int btnResize = 0x7f04001d;
             public const int btnRestore = 0x7f04001e;
             public const int btnStart = 0x7f04001f;
@@ -137,6 +138,7 @@ namespace FeedTracker
             public const int msg = 0x7f04004d;
             public const int nav_erm_setup = 0x7f04004e;
             public const int nav_event_viewer = 0x7f04004f;
+            public const int nav_rpm_transfers = 0x7f0400a8;
             public const int navigation_view = 0x7f040050;
             public const int pbStatus = 0x7f040051;
             public const int progressBar = 0x7f040052;

@@ -90,7 +90,7 @@ namespace FeedTracker
         public static string ScreenOrientation = "";
         public static string ConnectionType = ConnectMethodDefault;
         public static bool ReconnectLastBTDeviceAtStartup = true;
-        public static bool ReconnectBTOnLostConnection;
+        public static bool ReconnectBTOnLostConnection = true;
         public static string IPAddress = IPAddressDefault;
         public static int IPPort = IPPortDefault;
         public static int IndFun

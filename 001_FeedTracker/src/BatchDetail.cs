@@ -137,8 +137,8 @@ namespace FeedTracker
         }
 
         /// <summary>
-        /// This is subtracted, so a pen that unloaded weight (stored as a negative WtLoaded) gives
-        /// a positive total. For example, WtLoaded -500 adds 500.
+        /// WtLoaded is stored positive for unloading too (RationScaleActivity.DoAdvance takes
+        /// the absolute value), so a pen that unloaded 500 adds 500.
         /// </summary>
         public int TotalQtyUnloaded
         {
@@ -149,7 +149,7 @@ namespace FeedTracker
                 {
                     if (ing.LineType == "P" && ing.Status == "D")
                     {
-                        result -= ing.WtLoaded;
+                        result += ing.WtLoaded;
                     }
                 }
 
@@ -284,9 +284,7 @@ namespace FeedTracker
             foreach (var pen in Pens.OrderBy(s => s.SrtNum))
             {
                 var sOOT = pen.IsOutOfTolerance ? "*" : " ";
-                // Pen WtLoaded is stored negative for unloading, so it is flipped here to print as
-                // a positive amount.
-                int wtLoaded = pen.WtLoaded * -1;
+                int wtLoaded = pen.WtLoaded;
                 result.Add(String.Format("{0} {1,-20} {2,7} {3,7}  ", sOOT, pen.Ing_Pen, wtLoaded.ToString(), pen.WtAdjusted.ToString()));
             }
 

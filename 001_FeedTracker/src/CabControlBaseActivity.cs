@@ -38,8 +38,6 @@ namespace FeedTracker
         public const string NoData = "NO DATA";
 
         private const int RefreshInterval = 500;
-        private const int StaleDataInterval = 3000;
-        private const int ReconnectInterval = 5000;
         private const int MaxFrameLength = 512;
 
         protected string _tmpErr;
@@ -62,15 +60,12 @@ namespace FeedTracker
         /// </summary>
         protected bool DisplayNoData { get; set; }
 
-        // The four timers of ToggleTimers, in its parameter order.
+        // The 1st and 3rd timers of ToggleTimers.
         private Timer _timerRefresh;
-        private Timer _timerStaleData;
         private Timer _timerNoConnection;
-        private Timer _timerReconnect;
 
         private readonly object _rxLock = new object();
         private string _rxBuffer = string.Empty;
-        private DateTime _lastData = DateTime.MinValue;
         private volatile bool _polling;
 
         protected override void OnCreate(Bundle savedInstanceState)
@@ -111,9 +106,7 @@ namespace FeedTracker
         protected virtual void InitializeTimers()
         {
             _timerRefresh = NewTimer(RefreshInterval, RefreshElapsed);
-            _timerStaleData = NewTimer(StaleDataInterval, StaleDataElapsed);
             _timerNoConnection = NewTimer(RefreshInterval, (s, e) => UiThreadUpdate());
-            _timerReconnect = NewTimer(ReconnectInterval, (s, e) => Btm.PerformReconnect());
         }
 
         private static Timer NewTimer(int interval, ElapsedEventHandler handler)
@@ -124,18 +117,14 @@ namespace FeedTracker
         }
 
         /// <summary>
-        /// Selects the running timers: refresh (poll the indicator, then UiThreadUpdate), stale
-        /// data (NoData after StaleDataInterval without a display frame), no connection
-        /// (UiThreadUpdate only, with DisplayNoData), reconnect (to the remembered indicator).
-        /// All false leaves the screen idle.
+        /// Selects the running timers: refresh (poll the indicator, then UiThreadUpdate) and no
+        /// connection (UiThreadUpdate only, with DisplayNoData). No screen selects the 2nd or 4th
+        /// timer, so those flags select nothing. All false leaves the screen idle.
         /// </summary>
-        protected void ToggleTimers(bool refresh, bool staleData, bool noConnection, bool reconnect)
+        protected void ToggleTimers(bool refresh, bool timer2, bool noConnection, bool timer4)
         {
-            _lastData = DateTime.UtcNow;
             _timerRefresh.Enabled = refresh;
-            _timerStaleData.Enabled = staleData;
             _timerNoConnection.Enabled = noConnection;
-            _timerReconnect.Enabled = reconnect;
         }
 
         protected virtual void StopTimers()
@@ -153,14 +142,6 @@ namespace FeedTracker
                 _polling = true;
                 await SendCmdToIndicator(CmdPoll);
                 _polling = false;
-            }
-        }
-
-        private void StaleDataElapsed(object sender, ElapsedEventArgs e)
-        {
-            if (DateTime.UtcNow - _lastData > TimeSpan.FromMilliseconds(StaleDataInterval))
-            {
-                DisplayNoData = true;
             }
         }
 
@@ -249,7 +230,6 @@ namespace FeedTracker
             var payload = frame.Substring(0, etx);
             if (frame.Substring(etx + 1) == payload.Check_Sum() && CC_Data.Parse(payload))
             {
-                _lastData = DateTime.UtcNow;
                 DisplayNoData = false;
                 PostProcessCcData();
             }

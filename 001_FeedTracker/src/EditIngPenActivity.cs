@@ -58,16 +58,16 @@ namespace FeedTracker
 
             _weight.SetFilters(new IInputFilter[] { new DecimalFilter(6, 2) });
 
-            _ingOrPen.CheckedChange += _ingOrPen_CheckedChange;
-
             Window.SetSoftInputMode(SoftInput.AdjustResize);
 
             PopulateForm();
+
+            _ingOrPen.CheckedChange += _ingOrPen_CheckedChange;
         }
 
         /// <summary>
-        /// Runs on every checked change, including when PopulateForm sets the radio buttons in
-        /// code, not only when the user taps one.
+        /// Runs when the user switches the line type; it is joined after PopulateForm sets the
+        /// radio buttons, so loading a line keeps its sort value.
         /// </summary>
         void _ingOrPen_CheckedChange(object sender, RadioGroup.CheckedChangeEventArgs e)
         {

@@ -53,12 +53,14 @@ namespace FeedTracker
             _feedSheetListView = FindViewById<ListView>(Resource.Id.lvLoads);
             _feedSheetsAdapter = new FeedSheetsAdapter(this, _loads);
             _feedSheetListView.Adapter = _feedSheetsAdapter;
+            _feedSheetListView.ItemClick += _feedSheetListView_ItemClick;
             
             // Long-press on a row opens the edit/delete context menu handled below.
             RegisterForContextMenu(_feedSheetListView);
 
             _fabAdd = FindViewById<FloatingActionButton>(Resource.Id.fabAdd);
             _fabAdd.Click += _fabAdd_OnClick;
+            FindViewById<Button>(Resource.Id.btnRefresh).Click += BtnRefreshOnClick;
         }
 
         public override void OnCreateContextMenu(IContextMenu menu, View v, IContextMenuContextMenuInfo menuInfo)

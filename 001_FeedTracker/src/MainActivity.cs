@@ -43,6 +43,11 @@ namespace FeedTracker
         /// </summary>
         Intent _serviceIntent;
 
+        /// <summary>
+        /// Runs OnCheckOnlineEvent while the main menu is up, when the connect method is Wi-Fi.
+        /// </summary>
+        Timer _checkOnlineTimer;
+
         protected override void OnStart()
         {
             base.OnStart();
@@ -118,6 +123,13 @@ namespace FeedTracker
                 HandleOnClick = () => StartActivity(typeof(CabControlActivity))
             };
             btnCabControl.SetOnClickListener(nbtnCabControl);
+
+            if (AppGlobal.ConnectionType == "WF")
+            {
+                AppGlobal.cc = AppGlobal.cc ?? new Com.Norrezo.Wifi.CabControl(AppGlobal.IPAddress, AppGlobal.IPPort);
+                _checkOnlineTimer = new Timer(1000);
+                _checkOnlineTimer.Elapsed += OnCheckOnlineEvent;
+            }
         }
 
         public override void OnBackPressed()
@@ -139,6 +151,9 @@ namespace FeedTracker
                 case Resource.Id.nav_event_viewer:
                     targetActivity = typeof(EventLogActivity);
                     break;
+                case Resource.Id.nav_rpm_transfers:
+                    targetActivity = typeof(RPM_Transfers);
+                    break;
             }
 
             // The drawer closes for every item, even ones with no target screen.
@@ -159,6 +174,7 @@ namespace FeedTracker
 
             var email = AppGlobal.UserEmail;
             currentUserEmail.Text = string.Format(FormatLoggedInUser, (string.IsNullOrWhiteSpace(email) ? "Not registered" : email));
+            _checkOnlineTimer?.Start();
         }
 
         protected override void OnStop()
@@ -175,6 +191,7 @@ namespace FeedTracker
         protected override void OnPause()
         {
             base.OnPause();
+            _checkOnlineTimer?.Stop();
         }
 
         /// <summary>

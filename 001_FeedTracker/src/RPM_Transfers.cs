@@ -83,6 +83,22 @@ namespace FeedTracker
             InitProgressBar(Indeterminate);
         }
 
+        protected override void OnResume()
+        {
+            base.OnResume();
+
+            Btm.DeviceConnectionLost += Btm_DeviceConnectionLost;
+            Btm.DeviceDisconnected += Btm_DeviceDisconnected;
+        }
+
+        protected override void OnPause()
+        {
+            base.OnPause();
+
+            Btm.DeviceConnectionLost -= Btm_DeviceConnectionLost;
+            Btm.DeviceDisconnected -= Btm_DeviceDisconnected;
+        }
+
         private void BtnClickEvent(object sender, EventArgs e)
         {
             var btn = sender as ImageButton;
@@ -449,7 +465,7 @@ namespace FeedTracker
             {
                 if (_selectedRpmType == RPMLoadsItem)
                 {
-                    var delims = new[] { "<RR>", "," };
+                    var delims = new[] { "<RR>", ",", Control_Chars.etx };
                     var fields = xmlString.Split(delims, StringSplitOptions.RemoveEmptyEntries);
 
                     // A loads record must split into at most 8 fields; more means extra commas in
@@ -469,7 +485,7 @@ namespace FeedTracker
                 {
                     // '-' is also a delimiter here, so a history value containing a hyphen splits
                     // into extra fields and trips the length check below.
-                    var delims = new[] { "<LR>", "-", "," };
+                    var delims = new[] { "<LR>", "-", ",", Control_Chars.etx };
                     var fields = xmlString.Split(delims, StringSplitOptions.RemoveEmptyEntries);
 
                     // With fewer fields than expected the indexing below throws, which the catch

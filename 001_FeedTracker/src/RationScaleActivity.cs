@@ -396,7 +396,7 @@ namespace FeedTracker
             RunOnUiThread(() =>
             {
                 MessageBox("Abort Mixing Process", "Are you sure you want to abort?",
-                    (s, args) => { Finish(); }, "ABORT");
+                    (s, args) => { Finish(); }, "ABORT", allowCancel: true);
             });
         }
         #endregion

@@ -116,6 +116,8 @@ namespace FeedTracker
 			PropertyChanged += SettingsActivity_PropertyChanged;
 			btnPullAll.Click += BtnImportFromIndicatorEvent;
 			btnPushAll.Click += BtnExportToIndicatorEvent;
+			// A long press on Pull All pulls one setting by its DAN code.
+			btnPullAll.SetOnLongClickListener(new OnToolbarTouchListener(() => BtnPullSingle_Click(btnPullAll, EventArgs.Empty)));
 			// The help/support button shares the Pull All handler. When local support is off, that
 			// handler also requires internet before it reads from the scale.
 			btnHelpSupport.Click += BtnImportFromIndicatorEvent;

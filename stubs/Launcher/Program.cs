@@ -109,7 +109,7 @@ namespace Launcher
                     UiCommands.Down(args);
                     break;
                 case "up":
-                    UiCommands.Up(args);
+                    UiCommands.Up(two[0], two.Length > 1 ? int.Parse(two[1]) : -1);
                     break;
                 case "menu":
                     UiCommands.Menu();

@@ -17,7 +17,7 @@ namespace Android.Host
     {
         /// <summary>
         /// Lines: "== title ==", then `id-name Type "text" [checked] [disabled]` per visible view (nested views indented),
-        /// "[i] ..." per list or drop-down row, "-- dialog", "-- menu", "-- keyboard", "-- toast", "-- snackbar".
+        /// "[i] ..." per list or drop-down row, " color=#AARRGGBB" / " tint=#AARRGGBB" where the app set one, "-- dialog", "-- menu", "-- keyboard", "-- toast", "-- snackbar".
         /// Toasts and snackbars are printed once.
         /// </summary>
         public static string Render(Activity top)
@@ -106,6 +106,8 @@ namespace Android.Host
                         sb.Append($" error=\"{tv.Error}\"");
                     if ((tv as CompoundButton)?.Checked == true)
                         sb.Append(" [checked]");
+                    if (tv.CurrentTextColor != TextView.DefaultTextColor)
+                        sb.Append($" color=#{tv.CurrentTextColor:X8}");
                     break;
                 case TextInputLayout til:
                     if (til.Hint != null)
@@ -118,6 +120,8 @@ namespace Android.Host
                     break;
                 case ProgressBar pb:
                     sb.Append(pb.Indeterminate ? " [indeterminate]" : $" {pb.Progress}/{pb.Max}");
+                    if (pb.ProgressTintList != null)
+                        sb.Append($" tint=#{pb.ProgressTintList.DefaultColor:X8}");
                     break;
                 case SwipeRefreshLayout srl:
                     if (srl.Refreshing)

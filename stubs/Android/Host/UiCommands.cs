@@ -63,12 +63,20 @@ namespace Android.Host
             pressed = Press(Find(Window(), id, -1) ?? throw new ArgumentException("nothing to press: " + id), out pressedY);
         }
 
-        /// <summary>up &lt;id&gt;: release what down pressed.</summary>
-        public static void Up(string id)
+        /// <summary>up &lt;id&gt; [row]: release what down (or a held long press) pressed; with a row, first move over each row to that one.</summary>
+        public static void Up(string id, int row = -1)
         {
             var view = pressed;
             pressed = null;
+            for (int r = pressedY / ListView.RowHeight; view != null && row >= 0 && r != row;)
+            {
+                r += Math.Sign(row - r);
+                pressedY = r * ListView.RowHeight + ListView.RowHeight / 2;
+                view.DispatchTouch(new MotionEvent(MotionEventActions.Move, 0, pressedY));
+            }
             view?.DispatchTouch(new MotionEvent(MotionEventActions.Up, 0, pressedY));
+            if (view != null)
+                view.LongPressed = false;
         }
 
         /// <summary>menu: opens the options menu; its items are then tappable by text.</summary>
@@ -174,6 +182,13 @@ namespace Android.Host
             if (longPress)
                 consumer.LongPressed = consumer is ListView list2 ? list2.PerformLongPress(list2.PointToPosition(0, y))
                     : consumer.LongClickable && consumer.Enabled && consumer.PerformLongClick(null);
+            if (consumer.LongPressed && consumer is AdapterView held && held.TakesItemLongClick)
+            {
+                // The app's ItemLongClick took the row (a drag starts): the finger stays down until up.
+                pressed = held;
+                pressedY = y;
+                return;
+            }
             consumer.DispatchTouch(new MotionEvent(MotionEventActions.Up, 0, y));
             consumer.LongPressed = false;
             if (consumer is EditText et && et.Root.Focused == et && et.ShowSoftInputOnFocus)

@@ -1,4 +1,4 @@
-// Stand-in for Android.Net.ConnectivityManager and NetworkInfo: the machine's own network state.
+// Stand-in for Android.Net.ConnectivityManager and NetworkInfo: the machine's own network state; its LAN is the phone's Wi-Fi.
 using System.Linq;
 using System.Net.NetworkInformation;
 
@@ -16,7 +16,7 @@ namespace Android.Net
                 {
                     return null;
                 }
-                return new NetworkInfo(nic.NetworkInterfaceType == NetworkInterfaceType.Wireless80211 ? ConnectivityType.Wifi : ConnectivityType.Ethernet);
+                return new NetworkInfo(ConnectivityType.Wifi);
             }
         }
     }
@@ -35,7 +35,6 @@ namespace Android.Net
 
     public enum ConnectivityType
     {
-        Wifi = 1,
-        Ethernet = 9
+        Wifi = 1
     }
 }

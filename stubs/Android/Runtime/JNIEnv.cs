@@ -307,8 +307,9 @@ namespace Android.Runtime
         {
             if (text == null)
                 return IntPtr.Zero;
+            IntPtr env = Env; // first, so that the JVM is started before newString is read
             fixed (char* chars = text)
-                return newString(Env, (IntPtr)chars, (IntPtr)text.Length);
+                return newString(env, (IntPtr)chars, (IntPtr)text.Length);
         }
 
         public static void DeleteLocalRef(IntPtr jobject)

@@ -19,6 +19,7 @@ namespace Android.Widget
         public event EventHandler<ItemClickEventArgs> ItemClick;
         public event EventHandler<ItemSelectedEventArgs> ItemSelected;
         public event EventHandler<ItemLongClickEventArgs> ItemLongClick;
+        internal bool TakesItemLongClick => ItemLongClick != null;
 
         public int SelectedItemPosition => Selected;
         public View SelectedView => SelectedChild();

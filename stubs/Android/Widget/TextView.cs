@@ -29,7 +29,8 @@ namespace Android.Widget
 
         public string Error { get; set; }
         public string Hint { get; set; }
-        public int CurrentTextColor { get; private set; } = unchecked((int)0xDE000000);
+        internal const int DefaultTextColor = unchecked((int)0xDE000000);
+        public int CurrentTextColor { get; private set; } = DefaultTextColor;
         public InputTypes InputType { get; set; }
         public ImeAction ImeOptions { set { Ime = value; } }
         public bool ShowSoftInputOnFocus { get; set; } = true;

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
+using System.Threading.Tasks;
 using System.Xml.Linq;
 using FeedTracker;
 using FeedTracker.Btle;
@@ -30,6 +31,7 @@ namespace Indicator
 
         private const double KgPerLb = 0.45359237;
         private static readonly TimeSpan MotionTime = TimeSpan.FromSeconds(1);
+        private static readonly TimeSpan RecordTime = TimeSpan.FromMilliseconds(600);
 
         private readonly object _lock = new object();
         private List<XElement> _settings;
@@ -138,8 +140,32 @@ namespace Indicator
                 }
             }
 
-            // The reply goes out as notifications on RX, split to the link's MTU.
-            var bytes = Encoding.ASCII.GetBytes(replies.ToString());
+            var reply = replies.ToString();
+            if (reply.StartsWith("<RR>", StringComparison.Ordinal) || reply.StartsWith("<LR>", StringComparison.Ordinal))
+            {
+                SendLog(reply);
+            }
+            else
+            {
+                Send(reply);
+            }
+        }
+
+        /// <summary>A log dump leaves a record at a time, each read from its memory in RecordTime; the end marker follows the last.</summary>
+        private async void SendLog(string dump)
+        {
+            var records = dump.Split(Control_Chars.etx[0]);
+            for (var i = 0; i < records.Length - 1; i++)
+            {
+                await Task.Delay(RecordTime);
+                Send(records[i] + Control_Chars.etx + (i == records.Length - 2 ? records[i + 1] : string.Empty));
+            }
+        }
+
+        /// <summary>The reply goes out as notifications on RX, split to the link's MTU.</summary>
+        private void Send(string reply)
+        {
+            var bytes = Encoding.ASCII.GetBytes(reply);
             for (var i = 0; i < bytes.Length; i += Mtu - 3)
             {
                 Notify(Rx, bytes.Skip(i).Take(Mtu - 3).ToArray());

@@ -16,7 +16,7 @@ namespace Indicator
         /// <summary>The number of open Wi-Fi (TCP) connections.</summary>
         public static int WifiConnections => _indicator.Wifi.Connections;
 
-        /// <summary>Puts the indicator, switched on, in range of the phone; its memory comes from settings.xml beside this assembly.</summary>
+        /// <summary>Puts the indicator, switched on, in range of the phone; its memory comes from $INDICATOR_DATA or settings.xml beside this assembly.</summary>
         public static void Install()
         {
             if (_indicator == null)
@@ -30,7 +30,7 @@ namespace Indicator
                 _indicator.PowerOff();
             }
 
-            _indicator.Load(Path.Combine(Path.GetDirectoryName(typeof(SimulatedIndicator).Assembly.Location), "settings.xml"));
+            _indicator.Load(Environment.GetEnvironmentVariable("INDICATOR_DATA") ?? Path.Combine(Path.GetDirectoryName(typeof(SimulatedIndicator).Assembly.Location), "settings.xml"));
             _indicator.PowerOn();
         }
 

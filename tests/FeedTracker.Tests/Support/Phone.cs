@@ -77,6 +77,10 @@ namespace FeedTracker.Tests
             };
             psi.EnvironmentVariables["HOME"] = Home;
             psi.EnvironmentVariables["http_proxy"] = HttpProxy;
+            if (_indicatorPort != 0)
+            {
+                psi.EnvironmentVariables["INDICATOR_PORT"] = _indicatorPort.ToString();
+            }
             using (var p = Process.Start(psi))
             {
                 var err = p.StandardError.ReadToEndAsync();
@@ -96,6 +100,61 @@ namespace FeedTracker.Tests
             _servers.StandardInput.Close();
             _servers.WaitForExit(5000);
             Directory.Delete(Path.GetDirectoryName(Home), true);
+        }
+
+        /// <summary>The screen printed after the last run of the command in Run's output.</summary>
+        public static string ScreenAfter(string output, string command)
+        {
+            string echo = "> " + command.TrimEnd() + "\n";
+            int at = output.LastIndexOf(echo);
+            if (at < 0)
+            {
+                throw new ArgumentException("no screen after " + command + ":\n" + output);
+            }
+            string s = output.Substring(at + echo.Length);
+            int next = s.IndexOf("\n> ");
+            return next < 0 ? s : s.Substring(0, next);
+        }
+
+        /// <summary>Runs the launcher as Run does, with the app's http_proxy pointed at proxy instead (a test's own server).</summary>
+        public string RunThrough(string proxy, params string[] commands)
+        {
+            var psi = new ProcessStartInfo("mono", $"\"{Path.Combine(Bin, "Launcher.exe")}\"")
+            {
+                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true,
+            };
+            psi.EnvironmentVariables["HOME"] = Home;
+            psi.EnvironmentVariables["http_proxy"] = proxy;
+            using (var p = Process.Start(psi))
+            {
+                var output = p.StandardOutput.ReadToEndAsync();
+                p.StandardInput.Write(string.Join("\n", commands) + "\nquit\n");
+                p.StandardInput.Close();
+                p.WaitForExit(120000);
+                return output.Result;
+            }
+        }
+
+        private int _indicatorPort;
+
+        /// <summary>As ./run does: the simulated indicator's Wi-Fi side gets a free port below 32768 (the app reads IPPort as Int16), stored as IPPort.</summary>
+        public Phone IndicatorOnWifi()
+        {
+            for (var random = new Random(); _indicatorPort == 0;)
+            {
+                var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, random.Next(10000, 30000));
+                try
+                {
+                    probe.Start();
+                    _indicatorPort = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+                    probe.Stop();
+                }
+                catch (System.Net.Sockets.SocketException)
+                {
+                }
+            }
+            SetDefaults(("IPPort", _indicatorPort.ToString()));
+            return this;
         }
     }
 }
