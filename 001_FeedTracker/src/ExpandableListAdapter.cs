@@ -24,19 +24,9 @@ namespace FeedTracker
 
         public override int GroupCount => _headers.Count;
 
-        public override bool HasStableIds => false;
-
         public override int GetChildrenCount(int groupPosition) => _children[_headers[groupPosition]].Count;
 
-        public override Java.Lang.Object GetGroup(int groupPosition) => new Java.Lang.String(_headers[groupPosition]);
-
-        public override Java.Lang.Object GetChild(int groupPosition, int childPosition) => new Java.Lang.String(ChildText(groupPosition, childPosition));
-
-        public override long GetGroupId(int groupPosition) => groupPosition;
-
-        public override long GetChildId(int groupPosition, int childPosition) => childPosition;
-
-        public override bool IsChildSelectable(int groupPosition, int childPosition) => true;
+        public Java.Lang.Object GetChild(int groupPosition, int childPosition) => new Java.Lang.String(ChildText(groupPosition, childPosition));
 
         public override View GetGroupView(int groupPosition, bool isExpanded, View convertView, ViewGroup parent)
         {

@@ -14,17 +14,7 @@ namespace FeedTracker.DragDropListView
     {
         private int _mobilePosition = InvalidPosition;
 
-        public DraggableListView(Context context) : base(context)
-        {
-            Init();
-        }
-
         public DraggableListView(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-            Init();
-        }
-
-        public DraggableListView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle)
         {
             Init();
         }

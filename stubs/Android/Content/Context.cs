@@ -25,8 +25,6 @@ namespace Android.Content
 
         public PackageManager PackageManager => new PackageManager();
 
-        public Context ApplicationContext => Host.Host.App;
-
         public Java.Lang.Object GetSystemService(string name)
         {
             return Host.Host.GetSystemService(name);

@@ -18,18 +18,11 @@ namespace Android.Graphics
 
     public class Typeface : Java.Lang.Object
     {
-        internal readonly string Path;
-
-        Typeface(string path)
-        {
-            Path = path;
-        }
-
         public static Typeface CreateFromAsset(AssetManager mgr, string path)
         {
             if (!File.Exists(System.IO.Path.Combine(Host.AppResources.Dir, "Assets", path)))
                 throw new FileNotFoundException("Font asset not found " + path);
-            return new Typeface(path);
+            return new Typeface();
         }
     }
 

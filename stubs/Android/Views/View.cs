@@ -48,17 +48,6 @@ namespace Android.Views
             }
         }
 
-        internal bool Shown
-        {
-            get
-            {
-                for (var v = this; v != null; v = v.Parent)
-                    if (v.Visibility != ViewStates.Visible || v.Parent != null && v.Parent.Hides(v))
-                        return false;
-                return Root.Token != null;
-            }
-        }
-
         public T FindViewById<T>(int id) where T : View
         {
             return (T)Find(id);

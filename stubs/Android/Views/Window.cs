@@ -6,7 +6,6 @@ namespace Android.Views
 {
     public class Window : Java.Lang.Object
     {
-        internal SoftInput SoftInputMode;
         internal WindowManagerFlags Flags;
 
         internal Window()
@@ -25,7 +24,6 @@ namespace Android.Views
 
         public void SetSoftInputMode(SoftInput mode)
         {
-            SoftInputMode = mode;
         }
     }
 

@@ -103,15 +103,7 @@ namespace Android.Widget
         BaseAdapter adapter;
         int pressedRow = InvalidPosition;
 
-        public ListView(Context context) : this(context, null)
-        {
-        }
-
         public ListView(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public ListView(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs)
         {
         }
 

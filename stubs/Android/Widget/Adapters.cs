@@ -31,8 +31,6 @@ namespace Android.Widget
         internal event Action Changed;
 
         public abstract int Count { get; }
-        public abstract Java.Lang.Object GetItem(int position);
-        public abstract long GetItemId(int position);
         public abstract View GetView(int position, View convertView, ViewGroup parent);
 
         internal virtual View DropDownView(int position, View convertView, ViewGroup parent)
@@ -48,12 +46,6 @@ namespace Android.Widget
 
     public abstract class BaseAdapter<T> : BaseAdapter
     {
-        public abstract T this[int position] { get; }
-
-        public override Java.Lang.Object GetItem(int position)
-        {
-            return this[position] as Java.Lang.Object;
-        }
     }
 
     /// <summary>Each row is the given layout (or a framework one) with the item's ToString() in its TextView.</summary>
@@ -76,16 +68,6 @@ namespace Android.Widget
         }
 
         public override int Count => objects.Count;
-
-        public override Java.Lang.Object GetItem(int position)
-        {
-            return objects[position] as Java.Lang.Object ?? new Java.Lang.String(objects[position].ToString());
-        }
-
-        public override long GetItemId(int position)
-        {
-            return position;
-        }
 
         public void SetDropDownViewResource(int resource)
         {
@@ -114,15 +96,9 @@ namespace Android.Widget
     public abstract class BaseExpandableListAdapter : Java.Lang.Object, IExpandableListAdapter
     {
         public abstract int GroupCount { get; }
-        public abstract bool HasStableIds { get; }
         public abstract int GetChildrenCount(int groupPosition);
-        public abstract Java.Lang.Object GetGroup(int groupPosition);
-        public abstract Java.Lang.Object GetChild(int groupPosition, int childPosition);
-        public abstract long GetGroupId(int groupPosition);
-        public abstract long GetChildId(int groupPosition, int childPosition);
         public abstract View GetGroupView(int groupPosition, bool isExpanded, View convertView, ViewGroup parent);
         public abstract View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent);
-        public abstract bool IsChildSelectable(int groupPosition, int childPosition);
 
         /// <summary>Nothing to tell: an expandable list reads its rows afresh at every layout pass.</summary>
         public void NotifyDataSetChanged()

@@ -15,7 +15,6 @@ namespace Android.Widget
         string text = "";
         IInputFilter[] filters = new IInputFilter[0];
         internal ImeAction? Ime;
-        internal Typeface Face;
 
         public TextView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
@@ -37,7 +36,7 @@ namespace Android.Widget
 
         public Typeface Typeface
         {
-            set { Face = value; }
+            set { }
         }
 
         public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
@@ -55,7 +54,6 @@ namespace Android.Widget
 
         public void SetTypeface(Typeface tf, TypefaceStyle style)
         {
-            Face = tf;
         }
 
         public void SetTextSize(ComplexUnitType unit, float size)

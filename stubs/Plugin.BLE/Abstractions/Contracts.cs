@@ -59,7 +59,6 @@ namespace Plugin.BLE.Abstractions.Contracts
     {
         event EventHandler<CharacteristicUpdatedEventArgs> ValueUpdated;
         Guid Id { get; }
-        byte[] Value { get; }
         string StringValue { get; }
         CharacteristicWriteType WriteType { get; set; }
         Task<bool> WriteAsync(byte[] data, CancellationToken cancellationToken = default(CancellationToken));

@@ -7,11 +7,8 @@ namespace Plugin.BLE.Abstractions.Exceptions
     {
         public DeviceConnectionException(Guid deviceId, string deviceName, string message) : base(message)
         {
-            DeviceId = deviceId;
             DeviceName = deviceName;
         }
-
-        public Guid DeviceId { get; }
 
         public string DeviceName { get; }
     }

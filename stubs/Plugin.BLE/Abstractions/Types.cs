@@ -13,13 +13,11 @@ namespace Plugin.BLE.Abstractions
 
     public enum ConnectionInterval
     {
-        Normal,
         High
     }
 
     public enum CharacteristicWriteType
     {
-        Default,
         WithResponse
     }
 

@@ -10,12 +10,6 @@ namespace Indicator
     {
         private static ScaleIndicator _indicator;
 
-        /// <summary>The TCP port of its Wi-Fi side on 127.0.0.1: $INDICATOR_PORT, or a free port.</summary>
-        public static int WifiPort => _indicator.Wifi.Port;
-
-        /// <summary>The number of open Wi-Fi (TCP) connections.</summary>
-        public static int WifiConnections => _indicator.Wifi.Connections;
-
         /// <summary>Puts the indicator, switched on, in range of the phone; its memory comes from $INDICATOR_DATA or settings.xml beside this assembly.</summary>
         public static void Install()
         {

@@ -23,17 +23,6 @@ namespace Indicator
 
         public int Port { get; private set; }
 
-        public int Connections
-        {
-            get
-            {
-                lock (_clients)
-                {
-                    return _clients.Count;
-                }
-            }
-        }
-
         public void Start()
         {
             var listener = new TcpListener(IPAddress.Loopback, Port);

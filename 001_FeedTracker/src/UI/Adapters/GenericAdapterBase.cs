@@ -24,9 +24,5 @@ namespace FeedTracker.UI.Adapters
         public IList<T> Items => items;
 
         public override int Count => items.Count;
-
-        public override T this[int position] => items[position];
-
-        public override long GetItemId(int position) => position;
     }
 }

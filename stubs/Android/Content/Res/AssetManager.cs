@@ -1,13 +1,7 @@
-// Stand-in for Android.Content.Res.AssetManager: reads the app's files under 001_FeedTracker/Assets.
-using System.IO;
-
+// Stand-in for Android.Content.Res.AssetManager: the handle Typeface.CreateFromAsset takes.
 namespace Android.Content.Res
 {
     public class AssetManager : Java.Lang.Object
     {
-        public Stream Open(string fileName)
-        {
-            return File.OpenRead(Path.Combine(Host.Host.AppDir, "Assets", fileName));
-        }
     }
 }

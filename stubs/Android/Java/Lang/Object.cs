@@ -94,17 +94,11 @@ namespace Java.Lang
 
         public static implicit operator Object(Object[] value)
         {
-            return value == null ? null : new ArrayWrapper(value);
+            return value == null ? null : new ArrayWrapper();
         }
 
         sealed class ArrayWrapper : Object
         {
-            internal readonly Object[] Items;
-
-            internal ArrayWrapper(Object[] items)
-            {
-                Items = items;
-            }
         }
     }
 }

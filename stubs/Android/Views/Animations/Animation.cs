@@ -8,12 +8,8 @@ namespace Android.Views.Animations
 
     public class AlphaAnimation : Animation
     {
-        internal readonly float From, To;
-
         public AlphaAnimation(float fromAlpha, float toAlpha)
         {
-            From = fromAlpha;
-            To = toAlpha;
         }
     }
 }

@@ -36,8 +36,6 @@ namespace Android.Support.V4.Widget
 
     public class SwipeRefreshLayout : ViewGroup
     {
-        internal IOnRefreshListener Listener;
-
         public SwipeRefreshLayout(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
@@ -46,7 +44,6 @@ namespace Android.Support.V4.Widget
 
         public void SetOnRefreshListener(IOnRefreshListener l)
         {
-            Listener = l;
         }
 
         public interface IOnRefreshListener : IJavaObject
