@@ -6,7 +6,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using System.Web;
 
 namespace Servers
@@ -42,16 +41,7 @@ namespace Servers
                 { "registration.example", registration },
                 { "cloud.example", cloud }
             };
-            _listener = new TcpListener(IPAddress.Loopback, port);
-            _listener.Start();
-            new Thread(() =>
-            {
-                while (true)
-                {
-                    var client = _listener.AcceptTcpClient();
-                    ThreadPool.QueueUserWorkItem(_ => Serve(client));
-                }
-            }) { IsBackground = true }.Start();
+            _listener = Program.Listen(port, Serve);
         }
 
         private void Serve(TcpClient client)

@@ -112,28 +112,10 @@ namespace Android.Widget
             public bool Handled { get; set; } = true;
         }
 
-        sealed class Spanned : Java.Lang.Object, ISpanned
+        sealed class Spanned : Java.Lang.String, ISpanned
         {
-            readonly string value;
-
-            internal Spanned(string value)
+            internal Spanned(string value) : base(value)
             {
-                this.value = value;
-            }
-
-            public int Length()
-            {
-                return value.Length;
-            }
-
-            public char CharAt(int index)
-            {
-                return value[index];
-            }
-
-            public override string ToString()
-            {
-                return value;
             }
         }
     }

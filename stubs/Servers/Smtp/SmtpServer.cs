@@ -5,7 +5,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 
 namespace Servers.Smtp
 {
@@ -20,16 +19,7 @@ namespace Servers.Smtp
         public SmtpServer(int port, string folder)
         {
             _folder = Directory.CreateDirectory(folder).FullName;
-            _listener = new TcpListener(IPAddress.Loopback, port);
-            _listener.Start();
-            new Thread(() =>
-            {
-                while (true)
-                {
-                    var client = _listener.AcceptTcpClient();
-                    ThreadPool.QueueUserWorkItem(_ => Serve(client));
-                }
-            }) { IsBackground = true }.Start();
+            _listener = Program.Listen(port, Serve);
         }
 
         private void Serve(TcpClient client)

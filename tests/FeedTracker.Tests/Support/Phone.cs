@@ -3,6 +3,10 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using Mono.Data.Sqlite;
+using Xunit;
+
+// The runs follow the scale and the app in real time: one at a time, so that no run slows another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace FeedTracker.Tests
 {
