@@ -49,9 +49,10 @@ namespace FeedTracker.Tests
             using (var phone = MixPhone())
             {
                 phone.SetDefaults(("batchAdvanceDelayValue", "2"));
+                // Hay waits out the countdown; the taps come outside the tolerance, so no countdown races them.
                 string output = phone.Run(Mix(Open, Connect, new[] { "scale 1000", "wait 600", "tap Start", "wait 1500", "scale 1470", "wait 1001",
                     "scale 1560", "wait 1002", "wait 300", "wait 301", "scale 1500", "wait 1003", "wait 3000", "scale 1600", "wait 1004", "tap btnEnter1",
-                    "wait 1305", "scale 1350", "wait 1006", "tap btnEnter1", "wait 1007", "scale 1000", "wait 1008", "tap btnEnter1" }));
+                    "wait 1305", "scale 1380", "wait 1006", "tap btnEnter1", "wait 1007", "scale 1000", "wait 1008", "tap btnEnter1" }));
                 string start = Phone.ScreenAfter(output, "wait 1500");
                 Assert.Contains("tvWeight TextView \"500\" color=#FF000000", start);
                 Assert.Contains("progressBar1 ProgressBar 0/500 tint=#FF00CD00", start);
@@ -64,7 +65,7 @@ namespace FeedTracker.Tests
                 Assert.Matches("tvCountdown TextView \"[12]\"", Phone.ScreenAfter(output, "wait 1003"));
                 Assert.Contains("btnIng Button \"Corn: 125\"", Phone.ScreenAfter(output, "wait 3000"));
                 Assert.Contains("tvStatus TextView \"Unloading Pen A...\"", Phone.ScreenAfter(output, "wait 1305"));
-                Assert.Contains("tvWeight TextView \"0\"", Phone.ScreenAfter(output, "wait 1006"));
+                Assert.Contains("tvWeight TextView \"30\"", Phone.ScreenAfter(output, "wait 1006"));
                 Assert.Contains("btnIng Button \"Pen B: 375\"", Phone.ScreenAfter(output, "wait 1007"));
                 Assert.Contains("== Mixing Report ==", Phone.ScreenAfter(output, "tap btnEnter1"));
             }
