@@ -68,7 +68,7 @@ namespace Launcher
         static void Run(string command, string args)
         {
             string[] two = args.Split(new[] { ' ' }, 2);
-            if (Host.InBackground && "tap long type done select down up menu".Split(' ').Contains(command))
+            if (Host.InBackground && "tap long type done select down up pull menu".Split(' ').Contains(command))
             {
                 throw new InvalidOperationException("the app is in the background");
             }
@@ -110,6 +110,9 @@ namespace Launcher
                     break;
                 case "up":
                     UiCommands.Up(two[0], two.Length > 1 ? int.Parse(two[1]) : -1);
+                    break;
+                case "pull":
+                    UiCommands.Pull(args);
                     break;
                 case "menu":
                     UiCommands.Menu();

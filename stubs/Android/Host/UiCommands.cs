@@ -79,6 +79,13 @@ namespace Android.Host
                 view.LongPressed = false;
         }
 
+        /// <summary>pull &lt;id&gt;: pulls a swipe-to-refresh view down and lets go.</summary>
+        public static void Pull(string id)
+        {
+            var layout = Find(Window(), id, -1) as Android.Support.V4.Widget.SwipeRefreshLayout ?? throw new ArgumentException("nothing to pull: " + id);
+            layout.Pull();
+        }
+
         /// <summary>menu: opens the options menu; its items are then tappable by text.</summary>
         public static void Menu()
         {

@@ -36,6 +36,8 @@ namespace Android.Support.V4.Widget
 
     public class SwipeRefreshLayout : ViewGroup
     {
+        private IOnRefreshListener _listener;
+
         public SwipeRefreshLayout(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
@@ -44,6 +46,14 @@ namespace Android.Support.V4.Widget
 
         public void SetOnRefreshListener(IOnRefreshListener l)
         {
+            _listener = l;
+        }
+
+        /// <summary>The user pulled the content down: the spinner shows and the listener is told, as on Android.</summary>
+        internal void Pull()
+        {
+            Refreshing = true;
+            _listener?.OnRefresh();
         }
 
         public interface IOnRefreshListener : IJavaObject
