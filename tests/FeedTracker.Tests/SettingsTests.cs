@@ -27,9 +27,14 @@ namespace FeedTracker.Tests
         {
             using (var phone = NewPhone(true))
             {
-                string screen = Phone.ScreenAfter(Run(phone, "tap btnPullAll", "wait 2200", "tap settingsELV 1"), "tap settingsELV 1");
+                string output = Run(phone, "tap btnPullAll", "wait 2200", "tap settingsELV 1", "tap settingsELV 5", "tap settingsELV 3");
+                string screen = Phone.ScreenAfter(output, "tap settingsELV 1");
                 Assert.Contains("[0] \"1xxx\"\n    [1] \"2xxx\"\n    [2]   \"2001 RPM LOW ALARM = 300\"", screen);
-                Assert.Contains("[4]   \"2003 PRINT HEADER = FEED MIXER 1\"\n    [5] \"90xxx\"", screen);
+                Assert.Contains("[4]   \"2003 PRINT HEADER = FEED MIXER 1\"\n    [5] \"9xxx\"", screen);
+                // A row opens its editor by the four-digit code the row starts with.
+                string editor = Phone.ScreenAfter(output, "tap settingsELV 3");
+                Assert.StartsWith("== 9001 SETUP ACCESS ==", editor);
+                Assert.Contains("editString EditText \"0\"", editor);
                 Assert.Equal(12L, phone.Scalar("SELECT count(*) FROM CurrentSettings WHERE GUID = @g", ("@g", Phone.FarmGuid)));
             }
         }
