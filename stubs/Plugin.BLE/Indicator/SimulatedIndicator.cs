@@ -10,6 +10,9 @@ namespace Indicator
     {
         private static ScaleIndicator _indicator;
 
+        /// <summary>The TCP port its Wi-Fi side listens on ($INDICATOR_PORT, else the free one it took).</summary>
+        public static int WifiPort => _indicator.Wifi.Port;
+
         /// <summary>Puts the indicator, switched on, in range of the phone; its memory comes from $INDICATOR_DATA or settings.xml beside this assembly.</summary>
         public static void Install()
         {
