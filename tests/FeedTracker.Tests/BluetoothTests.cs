@@ -10,7 +10,7 @@ namespace FeedTracker.Tests
         private const string NotConnected = "textConnection TextView \"NO DEVICE CONNECTED\"";
 
         /// <summary>A registered phone that remembers the simulated indicator, with the reconnect settings (null: as a new install has them).</summary>
-        private static Phone Remembering(bool atStartup = true, bool? onLost = false)
+        internal static Phone Remembering(bool atStartup = true, bool? onLost = false)
         {
             var phone = new Phone().Registered();
             phone.SetDefaults(("lastConnectedBTDevice", IndicatorId), ("reconnectLastBTDeviceAtStartup", atStartup.ToString()));

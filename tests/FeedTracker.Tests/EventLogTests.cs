@@ -32,9 +32,8 @@ namespace FeedTracker.Tests
         [Fact]
         public void APullReloadsTheLogWithWhatWasLoggedSinceItOpened()
         {
-            using (var phone = new Phone().Registered())
+            using (var phone = BluetoothTests.Remembering())
             {
-                phone.SetDefaults(("lastConnectedBTDevice", "00000000-0000-0000-0000-001ec0a10001"), ("reconnectLastBTDeviceAtStartup", "True"), ("reconnectBTOnLostConnection", "False"));
                 string output = phone.Run("tap ACCEPT", "wait 1000", "tap Home", "tap Event Log", "wait 500", "scale off", "wait 500", "pull swipe_refresh_layout");
                 Assert.DoesNotContain("DeviceConnectionLost", Phone.ScreenAfter(output, "wait 500"));
                 string pulled = Phone.ScreenAfter(output, "pull swipe_refresh_layout");
