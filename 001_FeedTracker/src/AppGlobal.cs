@@ -367,10 +367,9 @@ namespace FeedTracker
                 }
                 else
                 {
-                    // Convert.ToInt16 throws for a stored port above 32767 or for non-numeric
-                    // text. The outer catch then ends the method, so none of the keys below are
-                    // checked or loaded.
-                    IPPort = Convert.ToInt16(tblDefaults.Select(String.Format(formatSelectDescript, settingIPPort))[0][AppGlobal.val].ToString());
+                    // Convert.ToInt32 throws for non-numeric text. The outer catch then ends the
+                    // method, so none of the keys below are checked or loaded.
+                    IPPort = Convert.ToInt32(tblDefaults.Select(String.Format(formatSelectDescript, settingIPPort))[0][AppGlobal.val].ToString());
                 }
 
                 if (tblDefaults.Select(String.Format(formatSelectDescript, settingGUID)).Length == 0)
@@ -893,7 +892,7 @@ namespace FeedTracker
             using (SqliteConnection connection = new SqliteConnection(connectionString))
             {
                 connection.Open();
-                sql = $"SELECT MAX(Srt) AS 'MaxSrt' FROM {FeedsheetsTableNameString} WHERE Recipe = @recipe AND LineType = @lineType";
+                sql = $"SELECT MAX(CAST(Srt AS INTEGER)) AS 'MaxSrt' FROM {FeedsheetsTableNameString} WHERE Recipe = @recipe AND LineType = @lineType";
 
                 Stopwatch sw = new Stopwatch();
                 sw.Start();
@@ -1086,7 +1085,7 @@ namespace FeedTracker
 
                     // feed is an int taken from the first query, so it can be interpolated. Recipe
                     // text goes through a parameter.
-                    sql = $"SELECT Id, Ing_Pen, Wt, Heads, LineType, Srt, 0 as 'Remaining' FROM Feedsheets WHERE Feeding = {feed} AND Recipe = @recipe ORDER BY Srt asc";
+                    sql = $"SELECT Id, Ing_Pen, Wt, Heads, LineType, Srt, 0 as 'Remaining' FROM Feedsheets WHERE Feeding = {feed} AND Recipe = @recipe ORDER BY CAST(Srt AS INTEGER) asc";
                     using (SqliteCommand cmd = new SqliteCommand(sql, connection))
                     {
                         cmd.Parameters.AddWithValue("@recipe", recipe);

@@ -120,8 +120,7 @@ namespace FeedTracker
             }
             else
             {
-                // An empty error string here sets no message for a non-numeric delay.
-                _etBatchAdvanceDelay.Error = "";
+                _etBatchAdvanceDelay.Error = string.Format("Value must be a number >= {0} and <= {1}", BatchSettings.MinAdvanceDelay, BatchSettings.MaxAdvanceDelay);
                 return false;
             }
 

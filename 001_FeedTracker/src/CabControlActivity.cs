@@ -483,16 +483,16 @@ namespace FeedTracker
             {
                 case MotionEventActions.Down:
                     btn.Alpha = 0.5f;
-                    // Start() resumes rather than restarts, so this relies on Up having called
-                    // Reset(). A Cancel action instead of Up skips that reset and leaves the timer
-                    // running.
+                    // Start() resumes rather than restarts, so this relies on Up or Cancel having
+                    // called Reset().
                     _stopwatch.Start();
                     _timerZeroPress.Start();
                     break;
 
-                // Only Down and Up are handled; other actions leave the timer and stopwatch as
-                // they are.
+                // A cancelled gesture ends the press as Up does; other actions leave the timer and
+                // stopwatch as they are.
                 case MotionEventActions.Up:
+                case MotionEventActions.Cancel:
                     btn.Alpha = 1.0f;
                     _stopwatch.Reset();
                     _timerZeroPress.Stop();

@@ -65,7 +65,13 @@ namespace FeedTracker
           return new Java.Lang.String("");
         }
 
-        if (destDotPos == _totalDigits) {
+        // A separator turns the digits after it into decimals; any other digit adds to the
+        // digits before the separator.
+        if (s == _localizedSeparator.ToString()) {
+          if (destDotPos - dend > _digitsAfterDecimal) {
+            return new Java.Lang.String("");
+          }
+        } else if (destDotPos == _digitsBeforeDecimal) {
           return new Java.Lang.String("");
         }
       }

@@ -117,9 +117,13 @@ namespace FeedTracker
 
             feedsheet = AppGlobal.GetFeedsheetFromDb(recordId);
 
-            // With no matching record, the fields stay empty and feedsheet stays null.
+            // With no matching record there is nothing to edit, so the activity closes as it does
+            // for an invalid id.
             if (feedsheet == null)
+            {
+                Finish();
                 return;
+            }
 
             // Invisible keeps the hidden row's space on first load; the radio handler uses Gone,
             // which collapses it.

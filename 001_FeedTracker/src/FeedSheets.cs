@@ -100,8 +100,8 @@ namespace FeedTracker
 												"VALUES (NULL, '{1}', '{2}', '{3}', '{4}', '{5}', '{6}', '{7}', '{8}', '{9}');";
 
 			var updateQuery = string.Format(insertQuery, "Feedsheets",
-				FeedSheet.EscapeSql(feedsheet.Feeding.ToString()), FeedSheet.EscapeSql(feedsheet.Recipe), FeedSheet.EscapeSql(feedsheet.Ing_Pen), FeedSheet.EscapeSql(feedsheet.Wt.ToString()), FeedSheet.EscapeSql(feedsheet.Heads.ToString()),
-				FeedSheet.EscapeSql(feedsheet.BatchNum), FeedSheet.EscapeSql(feedsheet.LineType), FeedSheet.EscapeSql(feedsheet.Srt.ToString()), FeedSheet.EscapeSql(feedsheet.Recd_From_TMR));
+				FeedSheet.EscapeSql(feedsheet.Feeding), FeedSheet.EscapeSql(feedsheet.Recipe), FeedSheet.EscapeSql(feedsheet.Ing_Pen), FeedSheet.EscapeSql(feedsheet.Wt), FeedSheet.EscapeSql(feedsheet.Heads),
+				FeedSheet.EscapeSql(feedsheet.BatchNum), FeedSheet.EscapeSql(feedsheet.LineType), FeedSheet.EscapeSql(feedsheet.Srt), FeedSheet.EscapeSql(feedsheet.Recd_From_TMR));
 
 			AppGlobal.Run_DB_Update(updateQuery);
 		}

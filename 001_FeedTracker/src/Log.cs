@@ -155,7 +155,7 @@ namespace FeedTracker
             _config.LoggingRules.Add(confRule);
 
             // File rule
-            var fileRule = new LoggingRule("*", LogLevel.Debug, target);
+            var fileRule = new LoggingRule("*", LogLevel.Debug, asyncTarget);
             // The file receives only Debug and above, so Trace lines such as the log location and
             // "Log.Init: Success" never appear in the viewer or in emailed files.
             _config.LoggingRules.Add(fileRule);

@@ -204,9 +204,9 @@ namespace FeedTracker
             {
                 ConnectivityManager cm = (ConnectivityManager)GetSystemService(ConnectivityService);
                 NetworkInfo info = cm.ActiveNetworkInfo;
-                // Throws when there is no active network; the catch records it in the error list.
-                bool isOnline = info.IsConnected;
-                if (info.Type == ConnectivityType.Wifi)
+                // With no active network, info is null and the cab link is treated as offline.
+                bool isOnline = info != null && info.IsConnected;
+                if (info == null || info.Type == ConnectivityType.Wifi)
                 {
                     if (info != null && info.IsConnected)
                     {

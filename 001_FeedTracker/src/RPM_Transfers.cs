@@ -212,8 +212,8 @@ namespace FeedTracker
         }
 
         /// <summary>
-        /// Clearing _acquiringXml makes the next watchdog tick process whatever has been buffered
-        /// so far.
+        /// Clearing _acquiringXml makes the next watchdog tick hand what has been buffered so far
+        /// to ProcessReceivedXml, which stores it only if the end marker arrived.
         /// </summary>
         private void Btm_DeviceDisconnected(object sender, DeviceEventArgs e)
         {
@@ -380,6 +380,12 @@ namespace FeedTracker
                 // Unsubscribed first so late notifications cannot modify _incomingXml while it is
                 // being cut into records.
                 Btm.RX.ValueUpdated -= Btm_DataReceivedHandler;
+                // A transfer cut short before the end marker (a lost link) is not stored, so the
+                // rows of the last whole import are kept.
+                if (!_incomingXml.Contains(strEnd))
+                {
+                    throw new Exception("Transfer incomplete: no end marker received");
+                }
                 string startTag;
                 string endTag;
 
@@ -387,8 +393,8 @@ namespace FeedTracker
                 {
                     startTag = "<LR>";
                     endTag = Control_Chars.etx;
-                    // Existing history rows are deleted before any record is parsed, so a transfer
-                    // that fails part way leaves the table holding only the records parsed so far.
+                    // A whole transfer replaces the existing history rows; a record that fails to
+                    // parse is counted as an error and the others are stored.
                     AppGlobal.Run_DB_Update("delete from RPM_History");
                 }
                 else if (_selectedRpmType == RPMLoadsItem)

@@ -300,6 +300,9 @@ namespace FeedTracker
         {
             Log.Instance.Trace("RationScaleActivity.DoAdvance: STARTED");
 
+            // An advance by Enter ends a running countdown, so it cannot expire on the next line.
+            _batchDelayCountdown.Stop();
+
             var scaleWt = GetScaleWeight();
             if (scaleWt != null)
             {
@@ -424,14 +427,16 @@ namespace FeedTracker
                 SetProgressIndeterminate(true);
 
                 // Waits without limit until a weight parses; if none ever arrives, _tareRequired
-                // stays true and the tare never completes.
-                while (_scaleWeight == null)
+                // stays true and the tare never completes. The weight is read once, as the data
+                // thread may set the field back to null.
+                int? weight;
+                while ((weight = _scaleWeight) == null)
                 {
                     await Task.Delay(250);
                 }
 
                 // Stored negated so adding it cancels the starting reading, e.g. 300 gives -300.
-                _tareWt = 0 - _scaleWeight.Value;
+                _tareWt = 0 - weight.Value;
                 Log.Instance.Debug($"RationScaleActivity.SetTareWeight: Tare value = {_tareWt}");
 
                 SetProgressIndeterminate(false);

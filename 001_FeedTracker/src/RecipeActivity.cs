@@ -115,14 +115,14 @@ namespace FeedTracker
         }
 
         /// <summary>
-        ///  Warns the user when the ration has no items and so nothing is saved
+        ///  Warns the user on leaving when the ration has no items and so nothing is saved
         /// </summary>
         protected override void OnStop()
         {
             base.OnStop();
 
             // Prior to Activity completion send Toast message if not RationRecipe was created
-            if (!_recipe.Any())
+            if (IsFinishing && !_recipe.Any())
                 Toast.MakeText(this, $"A ration requires at least one item (Ingredient or group) in order to be saved. There is nothing saved for {_rationName}.", ToastLength.Long).Show();
         }
 
@@ -161,11 +161,10 @@ namespace FeedTracker
 
                 foreach (var item in ingredients)
                     _recipe.Add(item);
-
-                // Only called when the ration exists; on a miss the list is already cleared but
-                // the adapter is not notified.
-                _recipeAdapter.NotifyDataSetChanged();
             }
+
+            // Called on a miss too, so the cleared list is shown empty.
+            _recipeAdapter.NotifyDataSetChanged();
 
             // Counts are zero when the ration has no stored lines yet.
             var ingCount = theSingleRecipe == null ? 0 : theSingleRecipe.IngCount();

@@ -16,6 +16,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
+using System.Security;
 using System.Threading.Tasks;
 using System.Timers;
 using System.Xml;
@@ -281,7 +282,7 @@ namespace FeedTracker
 			InitProgressBar(MaxExpectedBytes);
 			// If the download fails, the buttons are turned back on here. On success, the send
 			// step is responsible for that.
-			if (DownloadFromCloudEvent()) await Task.Run(() => SendSettingsToIndicator());
+			if (await DownloadFromCloudEvent()) await Task.Run(() => SendSettingsToIndicator());
 			else ToggleButtonStates(true);
 		}
 
@@ -461,14 +462,13 @@ namespace FeedTracker
 					foreach (DataRow dr in dt.Rows)
 					{
 						tempxml += "<Setting>";
-						// Column values are concatenated without XML escaping, so a value
-						// containing < or & produces XML that cannot be parsed.
-						tempxml += "<Name>" + dr["SettingName"] + "</Name>";
-						tempxml += "<Values>" + dr["Val"] + "</Values>";
-						tempxml += "<Range>" + dr["Range"] + "</Range>";
-						tempxml += "<CValue>" + dr["CValue"] + "</CValue>";
-						tempxml += "<Id>" + dr["Id"] + "</Id>";
-						tempxml += "<Type>" + dr["Type"] + "</Type>";
+						// Column values are XML-escaped, so a value containing < or & still parses.
+						tempxml += "<Name>" + SecurityElement.Escape(dr["SettingName"].ToString()) + "</Name>";
+						tempxml += "<Values>" + SecurityElement.Escape(dr["Val"].ToString()) + "</Values>";
+						tempxml += "<Range>" + SecurityElement.Escape(dr["Range"].ToString()) + "</Range>";
+						tempxml += "<CValue>" + SecurityElement.Escape(dr["CValue"].ToString()) + "</CValue>";
+						tempxml += "<Id>" + SecurityElement.Escape(dr["Id"].ToString()) + "</Id>";
+						tempxml += "<Type>" + SecurityElement.Escape(dr["Type"].ToString()) + "</Type>";
 						tempxml += "</Setting>" + "\r\n";
 
 						IncrementProgressBar(++numCompleted);
@@ -522,7 +522,7 @@ namespace FeedTracker
 			return returnId;
 		}
 
-		protected Boolean DownloadFromCloudEvent()
+		protected async Task<Boolean> DownloadFromCloudEvent()
 		{
 			try
 			{
@@ -543,8 +543,8 @@ namespace FeedTracker
 				dsXML = new DataSet();
 				DORVILOR_Service myService = new DORVILOR_Service();
 				// The service reports "No Data" and "Not Registered" as plain strings instead of
-				// XML, so they are checked before parsing.
-				string settingsFileData = myService.Get_Settings_File("", upload_Code, "CurrentSettings");
+				// XML, so they are checked before parsing. The call runs off the UI thread.
+				string settingsFileData = await Task.Run(() => myService.Get_Settings_File("", upload_Code, "CurrentSettings"));
 				IncrementProgressBar(100);
 
 				if (settingsFileData == "No Data")
@@ -583,9 +583,15 @@ namespace FeedTracker
 
 				// load the file into the AppGlobal.Settings_Data and rebuild the settings
 				string error = "";
-				// Only the first table of the parsed set is loaded. The error text returned by the
-				// loader is not checked, and the method still returns true.
+				// Only the first table of the parsed set is loaded. A file the loader rejects is
+				// not sent to the scale.
 				AppGlobal.Load_New_Settings_File(dsXML.Tables[0], ref error);
+				if (!string.IsNullOrEmpty(error))
+				{
+					IncrementProgressBar(0, true);
+					Toast.MakeText(this, error, ToastLength.Short).Show();
+					return false;
+				}
 
 				// The list is rebuilt from the newly loaded settings before they are sent to the
 				// scale.

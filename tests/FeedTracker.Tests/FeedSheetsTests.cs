@@ -9,7 +9,7 @@ namespace FeedTracker.Tests
         {
             var phone = new Phone().Registered();
             phone.Scalar("CREATE TABLE Feedsheets (Id INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT, Feeding text, Recipe text, Ing_Pen text, Wt text, Heads text, BatchNum text, LineType text, Srt text, Recd_From_TMR text)");
-            foreach (var (name, wt, heads, type, srt) in new[] { ("Pen 1", "0", "40", "P", "5"), ("Hay", "300", "0", "I", "10"), ("Corn Silage", "1250.5", "0", "I", "9"), ("Pen 2", "0", "35", "P", "7") })
+            foreach (var (name, wt, heads, type, srt) in new[] { ("Pen 1", "0", "40", "P", "5"), ("Hay", "300", "0", "I", "10"), ("Corn Silage", "1250.5", "0", "I", "9"), ("Pen 2", "0", "35", "P", "12") })
             {
                 phone.Scalar("INSERT INTO Feedsheets VALUES (NULL, '1', 'Heifers', @n, @w, @h, '1', @t, @s, '3/14/2025 6:30:00 AM')",
                     ("@n", name), ("@w", wt), ("@h", heads), ("@t", type), ("@s", srt));
@@ -29,7 +29,7 @@ namespace FeedTracker.Tests
                     "tap fab", "type ingPenName Hay", "type editWeight 300", "done editWeight",
                     "tap fab", "tap rbPen", "type ingPenName Pen 1", "type editHeadCount 40", "tap Save",
                     "tap fab", "tap rbPen", "type ingPenName Pen 2", "type editHeadCount 35", "done editHeadCount", "back");
-                Assert.Contains("toast \"A ration requires at least one item (Ingredient or group) in order to be saved. There is nothing saved for Heifers.\"", output);
+                Assert.DoesNotContain("toast \"A ration requires at least one item", output);
                 Assert.Contains("txtHeader TextView \"Heifers has 2 Ingredient(s) / 2 Group(s)\"", Phone.ScreenAfter(output, "done editHeadCount"));
                 string list = Phone.ScreenAfter(output, "back");
                 Assert.Contains("LoadHeaderText TextView \"1 Ration(s) defined\"", list);
@@ -75,14 +75,17 @@ namespace FeedTracker.Tests
             using (var phone = WithHeifers())
             {
                 string output = phone.Run("tap ACCEPT", "tap btnFeedSheets", "tap lvLoads 0", "tap btn_ingpen_edit 0", "type editWeight", "tap Save",
-                    "type editWeight 1300", "tap Save", "tap btn_ingpen_edit 1", "tap rbPen", "type editHeadCount 12", "tap Save");
+                    "type editWeight 13000", "tap Save", "tap btn_ingpen_edit 1", "tap rbPen", "type editHeadCount 12", "tap Save");
                 Assert.Contains("ingPenName EditText \"Corn Silage\"", Phone.ScreenAfter(output, "tap btn_ingpen_edit 0"));
                 Assert.Contains("editWeight EditText \"\" error=\"Weight is required\"", output);
+                // Four digits before the decimal point, so the fifth is not taken.
+                Assert.Contains("editWeight EditText \"1300\"", Phone.ScreenAfter(output, "type editWeight 13000"));
                 string recipe = Phone.ScreenAfter(output, "tap Save");
                 Assert.Contains("txtHeader TextView \"Heifers has 1 Ingredient(s) / 3 Group(s)\"", recipe);
                 Assert.Contains("[0] \"Corn Silage\" \"ING\" \"1300\"", recipe);
                 Assert.Contains("[3] \"Hay\" \"GRP\" \"12\"", recipe);
-                Assert.Equal("Pen 1:P5, Hay:P8, Corn Silage:I9, Pen 2:P7", Lines(phone));
+                // Sort values compare as numbers: the next after 5 and 12 is 13.
+                Assert.Equal("Pen 1:P5, Hay:P13, Corn Silage:I9, Pen 2:P12", Lines(phone));
             }
         }
 
@@ -106,7 +109,7 @@ namespace FeedTracker.Tests
                 phone.SetDefaults(("GUID", "00000000-0000-0000-0000-000000000001"));
                 string screen = Phone.ScreenAfter(phone.Run("tap ACCEPT", "tap btnFeedSheets", "tap btnRefresh", "wait 2000"), "wait 2000");
                 Assert.Contains("-- dialog \"Cloud Error\"\n  Message TextView \"Farm ID not found\"", screen);
-                Assert.Contains("[0] \"Heifers\" \"1550.5\"", screen);
+                Assert.Contains("[0] \"Heifers\" \"1550.5\" \"Pen 1, Pen 2\"", screen);
             }
         }
 
@@ -115,6 +118,22 @@ namespace FeedTracker.Tests
         {
             var load = new Load { RecipeList = new[] { new RecipeItem { LineType = "I", Wt = 1.005m }, new RecipeItem { LineType = "I", Wt = 0.5m }, new RecipeItem { LineType = "P", Wt = 99m } } };
             Assert.Equal(1.51m, load.Wt);
+        }
+
+        [Theory]
+        [InlineData(1, "")]
+        [InlineData(2, null)]
+        public void ASeparatorTypedIntoAWeightLeavesAtMostTwoDecimals(int at, string filtered)
+        {
+            var result = new DecimalFilter(6, 2).FilterFormatted(new Java.Lang.String("."), 0, 1, new Spanned("1234"), at, at);
+            Assert.Equal(filtered, result?.ToString());
+        }
+
+        private sealed class Spanned : Java.Lang.String, Android.Text.ISpanned
+        {
+            public Spanned(string value) : base(value)
+            {
+            }
         }
     }
 }

@@ -72,6 +72,19 @@ namespace FeedTracker.Tests
         }
 
         [Fact]
+        public void EnterEndsTheAdvanceCountdownSoItCannotAdvanceTheNextLine()
+        {
+            using (var phone = MixPhone())
+            {
+                // Corn's target of 0 is within tolerance at once, so a countdown left running would advance it when it expires.
+                phone.Scalar("UPDATE Feedsheets SET Wt = '0' WHERE Ing_Pen = 'Corn'");
+                phone.SetDefaults(("batchAdvanceDelayValue", "4"));
+                string output = phone.Run(Mix(Open, Connect, new[] { "scale 1000", "wait 600", "tap Start", "wait 1500", "scale 1500", "wait 4000", "tap btnEnter1", "wait 3500" }));
+                Assert.Contains("btnIng Button \"Corn: 0\"", Phone.ScreenAfter(output, "wait 3500"));
+            }
+        }
+
+        [Fact]
         public void TheReportListsEachLineAndIsEmailed()
         {
             using (var phone = MixPhone())

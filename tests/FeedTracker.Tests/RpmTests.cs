@@ -58,12 +58,13 @@ namespace FeedTracker.Tests
         }
 
         [Fact]
-        public void ALinkLostMidImportStoresWhatArrived()
+        public void ALinkLostMidImportKeepsTheLastWholeImport()
         {
             using (var phone = new Phone().Registered())
             {
-                string screen = Phone.ScreenAfter(Run(phone, "tap btnImportFromIndicator", "wait 800", "scale off", "wait 1600"), "wait 1600");
-                Assert.Matches("txtStatus TextView \"[12] received / 0 errors\"", screen);
+                string screen = Phone.ScreenAfter(Run(phone, "tap btnImportFromIndicator", "wait 3600", "tap btnImportFromIndicator", "wait 800", "scale off", "wait 1600"), "wait 1600");
+                Assert.Contains("txtStatus TextView \"0 received / 1 errors\"", screen);
+                Assert.Equal(3L, phone.Scalar("SELECT count(*) FROM RPM_History"));
             }
         }
 

@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using FeedTracker.Extensions;
 using Xunit;
 
@@ -121,6 +123,46 @@ namespace FeedTracker.Tests
                 Assert.Contains("toast \"Send complete with 0 errors\"", Phone.ScreenAfter(output, "wait 2500"));
                 Assert.Contains("\"1003 SCALID = SIMIND01\"", Phone.ScreenAfter(output, "tap readOnlySettingsELV 0"));
                 Assert.Equal(12L, phone.Scalar("SELECT count(*) FROM CurrentSettings"));
+            }
+        }
+
+        [Fact]
+        public void ARestoredFileTheLoaderRejectsIsNotSentToTheScale()
+        {
+            using (var phone = NewPhone(false))
+            {
+                phone.SetDefaults(("currentSupportCode", "1001"));
+                File.WriteAllText(Path.Combine(phone.ServerData, "settings", "1001.CurrentSettings.xml"), "<Indicator_Settings><Setting><Id>1001</Id></Setting></Indicator_Settings>");
+                string screen = Phone.ScreenAfter(Run(phone, "tap btnRestore", "wait 2500"), "wait 2500");
+                Assert.Contains("toast \"Load Settings into Database: ", screen);
+                Assert.DoesNotContain("Send complete", screen);
+            }
+        }
+
+        [Collection("IndicatorData")]
+        public class WithItsOwnSettings
+        {
+            [Fact]
+            public void AnAmpersandInASettingIsUploadedAsWellFormedXml()
+            {
+                string data = Path.GetTempFileName();
+                File.WriteAllText(data, "<Indicator><Setting><Name>PRINT HEADER</Name><Values></Values><Range>1-16 characters</Range><CValue>FEED &amp; MIX</CValue><Id>2003</Id><Type>STRING</Type></Setting></Indicator>");
+                Environment.SetEnvironmentVariable("INDICATOR_DATA", data);
+                try
+                {
+                    using (var phone = NewPhone(false))
+                    {
+                        Run(phone, "tap btnHelpSupport", "wait 2200");
+                        string code = (string)phone.Scalar("SELECT Val FROM Defaults WHERE Descript = 'currentSupportCode'");
+                        var file = XDocument.Load(Path.Combine(phone.ServerData, "settings", code + ".CurrentSettings.xml"));
+                        Assert.Equal("FEED & MIX", (string)file.Root.Element("Setting").Element("CValue"));
+                    }
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("INDICATOR_DATA", null);
+                    File.Delete(data);
+                }
             }
         }
 

@@ -495,7 +495,7 @@ namespace FeedTracker.Btle
                 if (ReceiveBuffer.Length > BufferSize)
                 {
                     // We need to reduce the length of the buffer so we don't start running out of memory and causing weird failures.
-                    ReceiveBuffer = ReceiveBuffer.Substring(newValLength - 1); // Discard oldest data from the front of the buffer.
+                    ReceiveBuffer = ReceiveBuffer.Substring(ReceiveBuffer.Length - BufferSize); // Discard oldest data from the front of the buffer.
                 }
 
                 // A handler that throws is caught and logged below, so it cannot break the
@@ -669,7 +669,7 @@ namespace FeedTracker.Btle
             Log.Instance.Info("BtleManager.InitializeTopcon: Successfully completed.");
             // Both setup paths end in StartUpdates, so setup still fails if the link dropped
             // during setup, because IsConnected would then be false.
-            return StartUpdates();
+            return await StartUpdates();
         }
 
         private async Task<bool> InitializeBrsp(IService service)
@@ -786,7 +786,7 @@ namespace FeedTracker.Btle
             Log.Instance.Info("BtleManager.InitializeBrsp: Successfully completed.");
             // Reaching here requires every present step to have succeeded. Absent RTS or mode
             // characteristics are skipped without failing.
-            return StartUpdates();
+            return await StartUpdates();
         }
 
         #endregion
@@ -809,7 +809,7 @@ namespace FeedTracker.Btle
             }
         }
 
-        public bool StartUpdates()
+        public async Task<bool> StartUpdates()
         {
             try
             {
@@ -824,7 +824,7 @@ namespace FeedTracker.Btle
                 _rx.ValueUpdated += BtleManager_DataReceived;
 
                 // Start listening for data.
-                _rx.StartUpdatesAsync();
+                await _rx.StartUpdatesAsync();
 
                 ReceivingUpdates = true;
 

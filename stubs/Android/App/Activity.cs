@@ -13,6 +13,8 @@ namespace Android.App
 
         public Intent Intent { get; internal set; }
 
+        public bool IsFinishing => Finishing;
+
         protected virtual void OnCreate(Bundle savedInstanceState)
         {
             Dispatch(c => c.OnActivityCreated(this, savedInstanceState));

@@ -141,12 +141,12 @@ namespace FeedTracker.Tests
 
         private int _indicatorPort;
 
-        /// <summary>As ./run does: the simulated indicator's Wi-Fi side gets a free port below 32768 (the app reads IPPort as Int16), stored as IPPort.</summary>
+        /// <summary>As ./run does: the simulated indicator's Wi-Fi side gets a free port, stored as IPPort; here one above 32767, which the app reads as a whole int.</summary>
         public Phone IndicatorOnWifi()
         {
             for (var random = new Random(); _indicatorPort == 0;)
             {
-                var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, random.Next(10000, 30000));
+                var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, random.Next(32768, 60000));
                 try
                 {
                     probe.Start();

@@ -106,6 +106,7 @@ namespace FeedTracker.UI.Adapters
         {
             readonly EventLogAdapter _adapter;
             private ICharSequence lastConstraint;
+            private List<EventLogEntry> _resultItems;
 
             public LevelFilter(EventLogAdapter adapter)
             {
@@ -139,9 +140,9 @@ namespace FeedTracker.UI.Adapters
                         {
                             resultItems.Add(item);
                         }
-                        // The adapter's list is switched here, while filtering runs, not when
-                        // results are published.
-                        _adapter.MatchItems = resultItems;
+                        // The adapter's list is switched when the results are published on the
+                        // UI thread.
+                        _resultItems = resultItems;
 
                         Console.WriteLine($"LevelFilter.PerformFiltering: resultCount = [{resultItems.Count}]");
 
@@ -159,6 +160,16 @@ namespace FeedTracker.UI.Adapters
                     }
                 }
                 return results;
+            }
+
+            protected override void PublishResults(ICharSequence constraint, FilterResults results)
+            {
+                // Values stays null when the constraint did not parse, and the list is unchanged.
+                if (results.Values != null)
+                {
+                    _adapter.MatchItems = _resultItems;
+                    _adapter.NotifyDataSetChanged();
+                }
             }
         }
 
