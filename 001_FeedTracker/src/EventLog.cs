@@ -27,8 +27,16 @@ namespace FeedTracker
                     var lines = File.ReadAllLines(Log.Instance.EventLogFile);
                     foreach (var l in lines)
                     {
-                        var entry = JsonConvert.DeserializeObject<EventLogEntry>(l);
-                        this.EventLogEntryList.Add(entry);
+                        try
+                        {
+                            var entry = JsonConvert.DeserializeObject<EventLogEntry>(l);
+                            this.EventLogEntryList.Add(entry);
+                        }
+                        catch (JsonException ex)
+                        {
+                            // A malformed line is skipped, so the lines around it are still shown.
+                            Log.Instance.Debug(ex, "PopulateEventLog: Malformed line skipped.");
+                        }
                     }
 
                     // The file is appended oldest first, so reversing the list puts the newest
@@ -37,7 +45,7 @@ namespace FeedTracker
                 }
                 catch (System.Exception ex)
                 {
-                    // An exception from a malformed line stops parsing of all remaining lines.
+                    // A file that cannot be read leaves the list empty.
                     Log.Instance.Debug(ex, "PopulateEventLog: Exception occurred.");
                 }
             });

@@ -123,7 +123,7 @@ namespace FeedTracker.Btle
                     // Need to stop the scan, set the new value, then restart so get the new value.
                     Adapter.StopScanningForDevicesAsync();
                     Adapter.ScanTimeout = value;
-                    Adapter.StartScanningForDevicesAsync();
+                    StartScanningForDevices(_supportedProfiles);
                 }
                 else
                 {
@@ -151,7 +151,7 @@ namespace FeedTracker.Btle
                         Adapter.StopScanningForDevicesAsync();
                         Adapter.ScanMode = value;
                         Log.Instance.Trace("BtleManager.ScanMode Set: Restarting scan with new value.");
-                        Adapter.StartScanningForDevicesAsync();
+                        StartScanningForDevices(_supportedProfiles);
                     }
                     else
                     {
