@@ -133,9 +133,10 @@ namespace FeedTracker.Tests
             {
                 phone.SetDefaults(("currentSupportCode", "1001"));
                 File.WriteAllText(Path.Combine(phone.ServerData, "settings", "1001.CurrentSettings.xml"), "<Indicator_Settings><Setting><Id>1001</Id></Setting></Indicator_Settings>");
-                string screen = Phone.ScreenAfter(Run(phone, "tap btnRestore", "wait 2500"), "wait 2500");
-                Assert.Contains("toast \"Load Settings into Database: ", screen);
-                Assert.DoesNotContain("Send complete", screen);
+                // The restore may end before the tap's own screen is printed, so the whole run is read.
+                string output = Run(phone, "tap btnRestore", "wait 2500");
+                Assert.Contains("toast \"Load Settings into Database: ", output);
+                Assert.DoesNotContain("Send complete", output);
             }
         }
 
