@@ -168,7 +168,7 @@ namespace Launcher
             }
         }
 
-        /// <summary>The 001_FeedTracker folder: $FEEDTRACKER_APP_DIR, else found above the launcher's own folder.</summary>
+        /// <summary>The FeedTracker folder: $FEEDTRACKER_APP_DIR, else found above the launcher's own folder.</summary>
         static string AppDir()
         {
             string dir = Environment.GetEnvironmentVariable("FEEDTRACKER_APP_DIR");
@@ -178,12 +178,12 @@ namespace Launcher
             }
             for (dir = AppDomain.CurrentDomain.BaseDirectory; dir != null; dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar)))
             {
-                if (Directory.Exists(Path.Combine(dir, "001_FeedTracker", "Properties")))
+                if (Directory.Exists(Path.Combine(dir, "FeedTracker", "Properties")))
                 {
-                    return Path.Combine(dir, "001_FeedTracker");
+                    return Path.Combine(dir, "FeedTracker");
                 }
             }
-            throw new DirectoryNotFoundException("001_FeedTracker not found; set FEEDTRACKER_APP_DIR");
+            throw new DirectoryNotFoundException("FeedTracker not found; set FEEDTRACKER_APP_DIR");
         }
     }
 }
