@@ -244,12 +244,12 @@ namespace FeedTracker
 
         #region Helper methods for settings
         /// <summary>
-        /// Reads one setting from Defaults. When no row exists, a row holding defaultIfEmpty is
+        /// Reads one setting from Defaults. When no row exists, a row holding defaultIfMissing is
         /// inserted and that value is returned. A stored empty value is returned as empty, not
         /// replaced by the default. On any exception the error is added to errList and an empty
         /// string is returned, so callers cannot tell a failure from a stored empty value.
         /// </summary>
-        private static string GetValueFromDefaults(string descript, string defaultIfEmpty = "")
+        private static string GetValueFromDefaults(string descript, string defaultIfMissing = "")
         {
             string val = String.Empty;
             try
@@ -260,7 +260,7 @@ namespace FeedTracker
                 // If the expected record isn't in the db, store a new one, use the value provided as an argument.
                 if (tblDefaults.Rows.Count == 0)
                 {
-                    val = defaultIfEmpty;
+                    val = defaultIfMissing;
                     string sql = String.Format(formatInsertDefaults, val, descript);
                     Run_DB_Update(sql);
                 }
@@ -722,10 +722,10 @@ namespace FeedTracker
             try
             {
                 tmpCon.Open();
-                SqliteDataAdapter tmpSQL = new SqliteDataAdapter("", tmpCon);
+                SqliteDataAdapter adapter = new SqliteDataAdapter("", tmpCon);
                 DataSet myDataSet = new DataSet();
-                tmpSQL.SelectCommand.CommandText = strSQL;
-                tmpSQL.Fill(myDataSet, "tmp");
+                adapter.SelectCommand.CommandText = strSQL;
+                adapter.Fill(myDataSet, "tmp");
                 // Copy keeps the rows usable after the DataSet and connection are released.
                 tmpTable = myDataSet.Tables[0].Copy();
                 myDataSet = null;

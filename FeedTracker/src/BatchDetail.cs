@@ -231,9 +231,9 @@ namespace FeedTracker
                     // Wt is parsed with en-US rules whatever the device culture is, so "1,250.5"
                     // reads as 1250.5. A Wt that fails to parse leaves that ingredient's old
                     // WtAdjusted and WtTolerance in place.
-                    CultureInfo company = CultureInfo.CreateSpecificCulture("en-US");
+                    CultureInfo enUs = CultureInfo.CreateSpecificCulture("en-US");
 
-                    if (decimal.TryParse(ing.Wt, style, company, out ingWt))
+                    if (decimal.TryParse(ing.Wt, style, enUs, out ingWt))
                     {
                         // Total heads times per-head weight, rounded half away from zero. For
                         // example, 120 heads × 2.5 = 300.

@@ -29,17 +29,17 @@ namespace FeedTracker
             Binder = service as BtleManagerBinder;
             IsConnected = Binder != null;
 
-            string byteMessage = string.Empty;
+            string message = string.Empty;
             if (IsConnected)
             {
-                byteMessage = byteMessage + "Bound to service " + name.ClassName;
+                message = message + "Bound to service " + name.ClassName;
             }
             else
             {
-                byteMessage = byteMessage + "Not bound to service " + name.ClassName;
+                message = message + "Not bound to service " + name.ClassName;
             }
 
-            Log.Instance.Trace(string.Format("BtleManagerServiceConnection.OnServiceConnected: {0}", byteMessage));
+            Log.Instance.Trace(string.Format("BtleManagerServiceConnection.OnServiceConnected: {0}", message));
         }
 
         public void OnServiceDisconnected(ComponentName name)

@@ -452,11 +452,11 @@ namespace FeedTracker
                 _cmdCounter = 0;
 
             // create the sendstring
-            var strBytes = $"{cmdStr}{_cmdCounter:0#}";
+            var command = $"{cmdStr}{_cmdCounter:0#}";
 
             // Sending runs on a pool thread so the UI and timer callbacks are not blocked by the
             // Bluetooth write.
-            return Task.Run(() => { return SendCmdToIndicator(strBytes); });
+            return Task.Run(() => { return SendCmdToIndicator(command); });
         }
 
         //-----------------------------------------------------------------------------

@@ -23,9 +23,9 @@ namespace FeedTracker
 
     public ICharSequence FilterFormatted(ICharSequence source, int start, int end, ISpanned dest, int dstart, int dend) {
       int indexOfSeparator = -1;
-      int destDotPos = dest.Length();
+      int destLength = dest.Length();
 
-      for (int i = 0; i < destDotPos; i++) {
+      for (int i = 0; i < destLength; i++) {
         if (dest.CharAt(i) == _localizedSeparator) {
           indexOfSeparator = i;
           break;
@@ -53,7 +53,7 @@ namespace FeedTracker
         }
 
         // If the amount of decimalDigits is already at the limit, return ""
-        if (destDotPos - indexOfSeparator > _digitsAfterDecimal) {
+        if (destLength - indexOfSeparator > _digitsAfterDecimal) {
           return new Java.Lang.String("");
         }
       } else { // If dest does not already have a localizedSeparator
@@ -68,10 +68,10 @@ namespace FeedTracker
         // A separator turns the digits after it into decimals; any other digit adds to the
         // digits before the separator.
         if (s == _localizedSeparator.ToString()) {
-          if (destDotPos - dend > _digitsAfterDecimal) {
+          if (destLength - dend > _digitsAfterDecimal) {
             return new Java.Lang.String("");
           }
-        } else if (destDotPos == _digitsBeforeDecimal) {
+        } else if (destLength == _digitsBeforeDecimal) {
           return new Java.Lang.String("");
         }
       }

@@ -86,8 +86,8 @@ namespace FeedTracker
                 menu.SetGroupCheckable(GroupLogLevel, true, true);
                 // The filter is applied when the menu is built, so the list opens showing the INFO
                 // filter.
-                var eventLevel = menu.FindItem((int)DefaultLevel);
-                this.ItemSelected(eventLevel);
+                var defaultItem = menu.FindItem((int)DefaultLevel);
+                this.ItemSelected(defaultItem);
             }
 
             return true;

@@ -96,14 +96,14 @@ namespace FeedTracker
 		{
 			// A NULL Id lets SQLite assign the key. A null field formats as an empty string, so it
 			// is stored as ''.
-			var insertQuery = "INSERT INTO {0} (Id, Feeding, Recipe, Ing_Pen, Wt, Heads, BatchNum, LineType, Srt, Recd_From_TMR) " +
+			var sqlText = "INSERT INTO {0} (Id, Feeding, Recipe, Ing_Pen, Wt, Heads, BatchNum, LineType, Srt, Recd_From_TMR) " +
 												"VALUES (NULL, '{1}', '{2}', '{3}', '{4}', '{5}', '{6}', '{7}', '{8}', '{9}');";
 
-			var updateQuery = string.Format(insertQuery, "Feedsheets",
+			var insertQuery = string.Format(sqlText, AppGlobal.FeedsheetsTableNameString,
 				FeedSheet.EscapeSql(feedsheet.Feeding), FeedSheet.EscapeSql(feedsheet.Recipe), FeedSheet.EscapeSql(feedsheet.Ing_Pen), FeedSheet.EscapeSql(feedsheet.Wt), FeedSheet.EscapeSql(feedsheet.Heads),
 				FeedSheet.EscapeSql(feedsheet.BatchNum), FeedSheet.EscapeSql(feedsheet.LineType), FeedSheet.EscapeSql(feedsheet.Srt), FeedSheet.EscapeSql(feedsheet.Recd_From_TMR));
 
-			AppGlobal.Run_DB_Update(updateQuery);
+			AppGlobal.Run_DB_Update(insertQuery);
 		}
 
         public void FillFromDb()

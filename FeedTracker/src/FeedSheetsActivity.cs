@@ -279,7 +279,7 @@ namespace FeedTracker
             Task.Factory.StartNew(() =>
             {
                 string errorMessage = string.Empty;
-                string workingStr = AppGlobal.Get_Feedsheets(strCustomerGuid, out errorMessage);
+                string feedSheetsXml = AppGlobal.Get_Feedsheets(strCustomerGuid, out errorMessage);
 
                 if (!string.IsNullOrEmpty(errorMessage))
                 {
@@ -289,7 +289,7 @@ namespace FeedTracker
                 {
                     try
                     {
-                        FeedSheets fs = workingStr.XmlDeserializeFromString<FeedSheets>();
+                        FeedSheets fs = feedSheetsXml.XmlDeserializeFromString<FeedSheets>();
                         AppGlobal.SaveFeedsheetsToDb(fs);
                     }
                     catch (Exception exc)

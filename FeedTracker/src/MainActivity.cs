@@ -104,25 +104,25 @@ namespace FeedTracker
             btnScaleTracker = FindViewById<Button>(Resource.Id.btnWeightTracker);
             // Each button's listener ignores repeat taps within one second, so a double tap does
             // not open two activities.
-            GenericOnClickListener nbtnWeightTracker = new GenericOnClickListener
+            GenericOnClickListener weightTrackerListener = new GenericOnClickListener
             {
                 HandleOnClick = () => StartActivity(typeof(SettingsActivity))
             };
-            btnScaleTracker.SetOnClickListener(nbtnWeightTracker);
+            btnScaleTracker.SetOnClickListener(weightTrackerListener);
 
             btnFeedSheets = FindViewById<Button>(Resource.Id.btnFeedSheets);
-            GenericOnClickListener nbtnFeedSheets = new GenericOnClickListener
+            GenericOnClickListener feedSheetsListener = new GenericOnClickListener
             {
                 HandleOnClick = () => StartActivity(typeof(FeedSheetsActivity))
             };
-            btnFeedSheets.SetOnClickListener(nbtnFeedSheets);
+            btnFeedSheets.SetOnClickListener(feedSheetsListener);
 
             btnCabControl = FindViewById<Button>(Resource.Id.btnCabControl);
-            GenericOnClickListener nbtnCabControl = new GenericOnClickListener
+            GenericOnClickListener cabControlListener = new GenericOnClickListener
             {
                 HandleOnClick = () => StartActivity(typeof(CabControlActivity))
             };
-            btnCabControl.SetOnClickListener(nbtnCabControl);
+            btnCabControl.SetOnClickListener(cabControlListener);
 
             if (AppGlobal.ConnectionType == "WF")
             {

@@ -28,7 +28,7 @@ namespace FeedTracker
         private const int Indeterminate = -1;
         private Stopwatch _stopwatch;
         private bool _acquiringXml;
-        private int _settingCount;
+        private int _recordCount;
         private int _errorCount;
         private String _incomingXml;
         private bool _sendingXml;
@@ -52,10 +52,10 @@ namespace FeedTracker
         {
             _incomingXml = string.Empty;
             timerProcessRPMDataFromIndicator = new System.Timers.Timer();
-            List<string> _rpmTypes = new List<string>();
-            _rpmTypes.Add(RPMHistoryItem);
-            _rpmTypes.Add(RPMLoadsItem);
-            _alRpmTypes = _rpmTypes;
+            List<string> rpmTypes = new List<string>();
+            rpmTypes.Add(RPMHistoryItem);
+            rpmTypes.Add(RPMLoadsItem);
+            _alRpmTypes = rpmTypes;
         }
 
         protected override void OnCreate(Bundle savedInstanceState)
@@ -151,7 +151,7 @@ namespace FeedTracker
 
             _stopwatch = new Stopwatch();
             _errorCount = 0;
-            _settingCount = 0;
+            _recordCount = 0;
 
             _incomingXml = string.Empty;
             _lastXmlLength = _incomingXml.Length;
@@ -287,15 +287,15 @@ namespace FeedTracker
             {
                 _stopwatch.Stop();
                 _timerCheckReceiveComplete.Stop();
-                HandleSettingsReceiveTimeout();
+                HandleReceiveTimeout();
             }
 
         }
 
-        private void HandleSettingsReceiveTimeout()
+        private void HandleReceiveTimeout()
         {
             Btm.RX.ValueUpdated -= Btm_DataReceivedHandler;
-            Log.Instance.Debug("RPM_Transfers.HandleSettingsReceiveTimeout");
+            Log.Instance.Debug("RPM_Transfers.HandleReceiveTimeout");
             UiUpdateSendReceiveStatus($"Receive {_selectedRpmType} timed out and is incomplete. Try again.");
             IncrementProgressBar(0, true);
             ToggleButtonStates();
@@ -414,7 +414,7 @@ namespace FeedTracker
                 IncrementProgressBar(_maxBytes);
                 Log.Instance.Debug("RPM_Transfers.ProcessReceivedXml: Processing XML started...");
 
-                int settingsProcessed = 0;
+                int recordsProcessed = 0;
                 var startTagPosition = _incomingXml.IndexOf(startTag);
 
                 // Each record runs from its start tag through the next ETX inclusive. Example:
@@ -427,13 +427,13 @@ namespace FeedTracker
 
                     if (endTagPosition > -1)
                     {
-                        int setting_length = endTagPosition + endTag.Length - startTagPosition;
-                        var record = _incomingXml.Substring(startTagPosition, setting_length);
-                        settingsProcessed++;
+                        int recordLength = endTagPosition + endTag.Length - startTagPosition;
+                        var record = _incomingXml.Substring(startTagPosition, recordLength);
+                        recordsProcessed++;
 
                         ParseRecord(record);
 
-                        _incomingXml = _incomingXml.Remove(startTagPosition, setting_length);
+                        _incomingXml = _incomingXml.Remove(startTagPosition, recordLength);
 
                         startTagPosition = _incomingXml.IndexOf(startTag);
                     }
@@ -446,7 +446,7 @@ namespace FeedTracker
                     }
                 }
 
-                Log.Instance.Info($"RPM_Transfers.ProcessReceivedXml: Settings parsed = {settingsProcessed} in {_stopwatch.Elapsed}");
+                Log.Instance.Info($"RPM_Transfers.ProcessReceivedXml: Settings parsed = {recordsProcessed} in {_stopwatch.Elapsed}");
             }
             catch (Exception e)
             {
@@ -456,29 +456,29 @@ namespace FeedTracker
             finally
             {
                 _stopwatch.Stop();
-                // _settingCount counts rows successfully inserted by ParseRecord, which can be
-                // less than settingsProcessed when records fail to parse.
-                UiUpdateSendReceiveStatus($"{_settingCount} received / {_errorCount} errors");
+                // _recordCount counts rows successfully inserted by ParseRecord, which can be
+                // less than recordsProcessed when records fail to parse.
+                UiUpdateSendReceiveStatus($"{_recordCount} received / {_errorCount} errors");
                 IncrementProgressBar(_maxBytes, true);
                 ToggleButtonStates();
             }
 
         }
 
-        private void ParseRecord(string xmlString)
+        private void ParseRecord(string record)
         {
             try
             {
                 if (_selectedRpmType == RPMLoadsItem)
                 {
                     var delims = new[] { "<RR>", ",", Control_Chars.etx };
-                    var fields = xmlString.Split(delims, StringSplitOptions.RemoveEmptyEntries);
+                    var fields = record.Split(delims, StringSplitOptions.RemoveEmptyEntries);
 
                     // A loads record must split into at most 8 fields; more means extra commas in
                     // the packet.
                     if (fields.Length > 8)
                     {
-                        var customString = xmlString.ToCustomCommandString();
+                        var customString = record.ToCustomCommandString();
                         Log.Instance.Trace($"RPM_Transfers.ParseRecord: Parsing [{customString}]");
                         throw new Exception($"Packet corrupted: {customString}");
                     }
@@ -492,22 +492,22 @@ namespace FeedTracker
                     // '-' is also a delimiter here, so a history value containing a hyphen splits
                     // into extra fields and trips the length check below.
                     var delims = new[] { "<LR>", "-", ",", Control_Chars.etx };
-                    var fields = xmlString.Split(delims, StringSplitOptions.RemoveEmptyEntries);
+                    var fields = record.Split(delims, StringSplitOptions.RemoveEmptyEntries);
 
                     // With fewer fields than expected the indexing below throws, which the catch
                     // counts as an error like any other corrupt packet.
                     if (fields.Length > 4)
                     {
-                        Log.Instance.Trace($"RPM_Transfers.ParseRecord: Parsing [{xmlString.ToCustomCommandString()}]...");
+                        Log.Instance.Trace($"RPM_Transfers.ParseRecord: Parsing [{record.ToCustomCommandString()}]...");
 
-                        string _tokens = string.Empty;
+                        string tokens = string.Empty;
                         foreach (var token in fields)
                         {
-                            _tokens += $"[{token.ToCustomCommandString()}] ";
+                            tokens += $"[{token.ToCustomCommandString()}] ";
                         }
 
-                        throw new Exception($"Packet corrupted: {xmlString.ToCustomCommandString()}" +
-                            $", Tokens: {_tokens}");
+                        throw new Exception($"Packet corrupted: {record.ToCustomCommandString()}" +
+                            $", Tokens: {tokens}");
                     }
 
                     AppGlobal.Run_DB_Update($"insert into RPM_History values ('{SqlText(fields[3])}', {SqlNumber(fields[0])}, {SqlNumber(fields[1])} , {SqlNumber(fields[2])}, '{AppGlobal.GblGuid}')");
@@ -519,12 +519,12 @@ namespace FeedTracker
 
                 // Reached only after a successful insert; the unknown-type return above skips the
                 // count.
-                _settingCount++;
+                _recordCount++;
             }
             catch (Exception e)
             {
                 _errorCount++;
-                Log.Instance.Debug(e, $"RPM_Transfers.ParseRecord: Error parsing {_settingCount}");
+                Log.Instance.Debug(e, $"RPM_Transfers.ParseRecord: Error parsing {_recordCount}");
                 return;
             }
         }

@@ -654,9 +654,9 @@ namespace FeedTracker
             {
                 ColorStateList cslScale = _selvatroWhite;
                 // Non-numeric scale text keeps the white colour; only negative readings turn red.
-                if (int.TryParse(weight, out int dataColor))
+                if (int.TryParse(weight, out int scaleWeight))
                 {
-                    if (dataColor < 0)
+                    if (scaleWeight < 0)
                     {
                         cslScale = _selvatroRed;
                     }

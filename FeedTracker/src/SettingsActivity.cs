@@ -350,17 +350,17 @@ namespace FeedTracker
 			{
 				Java.Lang.Object pSetting = listAdapter.GetChild(e.GroupPosition, e.ChildPosition);
 
-				Intent WifiIntent = new Intent(this, typeof(Settings_Edit));
+				Intent intent = new Intent(this, typeof(Settings_Edit));
 				// ClearTop reuses an editor already on the back stack instead of stacking a second
 				// one.
-				WifiIntent.AddFlags(ActivityFlags.ClearTop);
+				intent.AddFlags(ActivityFlags.ClearTop);
 
 				// The first four characters of the list text are taken as the setting code, so
 				// each child entry must start with that code. A shorter string throws, and the
 				// error is added to the error list.
 				string Selected_Setting = pSetting.ToString().Substring(0, 4);
-				WifiIntent.PutExtra("SelectedSetting", Selected_Setting);
-				StartActivity(WifiIntent);
+				intent.PutExtra("SelectedSetting", Selected_Setting);
+				StartActivity(intent);
 			}
 			catch (Exception ex)
 			{

@@ -195,14 +195,14 @@ namespace FeedTracker
             }
 
             // Store the current XML length to see if it changes
-            var l = _incomingXml.Length;
-            Log.Instance.Trace($"SettingsBaseActivity.ReceiveCompleteHandler: Current = {l}, last = {_lastXmlLength}"); 
+            var xmlLength = _incomingXml.Length;
+            Log.Instance.Trace($"SettingsBaseActivity.ReceiveCompleteHandler: Current = {xmlLength}, last = {_lastXmlLength}"); 
 
             // The buffer grew since the last tick (1500 ms), so the transfer is still alive.
             // Progress is reported in characters.
-            if (l > _lastXmlLength)
+            if (xmlLength > _lastXmlLength)
             {
-                _lastXmlLength = l;
+                _lastXmlLength = xmlLength;
                 UiUpdateSendReceiveStatus($"Bytes received: {_lastXmlLength}");
 
                 IncrementProgressBar(_lastXmlLength);
@@ -240,12 +240,12 @@ namespace FeedTracker
                 var end = _incomingXml.IndexOf("</Setting>", start + 9, StringComparison.Ordinal);
                 if (end > -1)
                 {
-                    var getTotal = end + 10 - start;
-                    var xmlString = _incomingXml.Substring(start, getTotal );
+                    var blockLength = end + 10 - start;
+                    var xmlString = _incomingXml.Substring(start, blockLength );
 
                     ParseSetting(xmlString);
 
-                    _incomingXml = _incomingXml.Remove(start, getTotal);
+                    _incomingXml = _incomingXml.Remove(start, blockLength);
                 }
             }
 
@@ -392,13 +392,13 @@ namespace FeedTracker
                     var end = _incomingXml.IndexOf(strFinish, start + strStart.Length, StringComparison.Ordinal);
                     if (end > -1)
                     {
-                        var getTotal = end + strFinish.Length - start;
-                        var xmlString = _incomingXml.Substring(start, getTotal);
+                        var blockLength = end + strFinish.Length - start;
+                        var xmlString = _incomingXml.Substring(start, blockLength);
                         count++;
 
                         ParseSetting(xmlString);
 
-                        _incomingXml = _incomingXml.Remove(start, getTotal);
+                        _incomingXml = _incomingXml.Remove(start, blockLength);
                         start = _incomingXml.IndexOf(strStart, StringComparison.Ordinal);
                     }
                     else

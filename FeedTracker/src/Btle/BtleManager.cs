@@ -748,12 +748,12 @@ namespace FeedTracker.Btle
             {
                 try
                 {
-                    var rxCcc = await _rts.GetDescriptorAsync(_guids[StrCcc]);
-                    if (null != rxCcc)
+                    var rtsCcc = await _rts.GetDescriptorAsync(_guids[StrCcc]);
+                    if (null != rtsCcc)
                     {
                         // We need to enable indications on the RTS
-                        await rxCcc.WriteAsync(new byte[] { 0x02, 0x00 });
-                        await rxCcc.ReadAsync();
+                        await rtsCcc.WriteAsync(new byte[] { 0x02, 0x00 });
+                        await rtsCcc.ReadAsync();
                     }
 
                     Log.Instance.Trace("BtleManager.InitializeBrsp: 4. Enable indications for RTS - SUCCESS");
@@ -1088,9 +1088,9 @@ namespace FeedTracker.Btle
             // The disconnect started here is not awaited. Devices still listed by the adapter are
             // disposed straight away.
             DisconnectDevice(false);
-            foreach (var connectedDevices in Adapter.ConnectedDevices.ToList())
+            foreach (var connectedDevice in Adapter.ConnectedDevices.ToList())
             {
-                connectedDevices?.Dispose();
+                connectedDevice?.Dispose();
             }
 
             _connectMutex?.Dispose();

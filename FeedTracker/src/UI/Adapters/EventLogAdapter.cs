@@ -84,8 +84,8 @@ namespace FeedTracker.UI.Adapters
             }
 
             // Turns the resource id into an actual colour value before wrapping it in Color.
-            var resolvedColorId = ContextCompat.GetColor(context, resourceColorId);
-            var color = new Color(resolvedColorId);
+            var colorValue = ContextCompat.GetColor(context, resourceColorId);
+            var color = new Color(colorValue);
             message.SetTextColor(color);
             level.SetTextColor(color);
             

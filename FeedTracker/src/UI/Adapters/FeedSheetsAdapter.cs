@@ -68,12 +68,12 @@ namespace FeedTracker.UI.Adapters
                 string.Format(CultureInfo.CreateSpecificCulture("en-US"), "{0:##.##}", item.Wt);
 
             //Pens
-            var penNum = item.Pens();
+            var pens = item.Pens();
 
             var pens_header = row.FindViewById<TextView>(Resource.Id.feedsheetitem_pen);
             
             // Empty or whitespace group text means no groups, shown in dark red.
-            if (string.IsNullOrWhiteSpace(penNum))
+            if (string.IsNullOrWhiteSpace(pens))
             {
                 pens_header.SetTextColor(Color.DarkRed);
                 pens_header.Text = "No groups defined";
@@ -81,7 +81,7 @@ namespace FeedTracker.UI.Adapters
             else
             {
                 pens_header.SetTextColor(new Color(colorHeader));
-                pens_header.Text = penNum;
+                pens_header.Text = pens;
             }
                 
             return row;
