@@ -1015,8 +1015,7 @@ namespace FeedTracker
                 Stopwatch sw = new Stopwatch();
                 sw.Start();
 
-                string sql, recipe;
-                int feed;
+                string sql;
 
                 // Id, BatchNum and Recd_From_TMR are not aggregated, so SQLite takes them from one
                 // row of each group. Rows within one group are expected to share BatchNum and
@@ -1078,24 +1077,21 @@ namespace FeedTracker
                 }
 
                 // Create a list of recipe items for each load on our load list
-                foreach (Load o in loads)
+                foreach (Load load in loads)
                 {
-                    feed = o.Feeding;
-                    recipe = o.Recipe;
-
-                    // feed is an int taken from the first query, so it can be interpolated. Recipe
-                    // text goes through a parameter.
-                    sql = $"SELECT Id, Ing_Pen, Wt, Heads, LineType, Srt, 0 as 'Remaining' FROM Feedsheets WHERE Feeding = {feed} AND Recipe = @recipe ORDER BY CAST(Srt AS INTEGER) asc";
+                    // Feeding is an int taken from the first query, so it can be interpolated.
+                    // Recipe text goes through a parameter.
+                    sql = $"SELECT Id, Ing_Pen, Wt, Heads, LineType, Srt, 0 as 'Remaining' FROM Feedsheets WHERE Feeding = {load.Feeding} AND Recipe = @recipe ORDER BY CAST(Srt AS INTEGER) asc";
                     using (SqliteCommand cmd = new SqliteCommand(sql, connection))
                     {
-                        cmd.Parameters.AddWithValue("@recipe", recipe);
+                        cmd.Parameters.AddWithValue("@recipe", load.Recipe);
 
                         using (SqliteDataReader reader = cmd.ExecuteReader())
                         {
                             List<RecipeItem> ril = new List<RecipeItem>();
                             // The list is attached before it is filled, so a Load whose query
                             // returns no rows gets an empty list rather than null.
-                            o.RecipeList = ril;
+                            load.RecipeList = ril;
 
                             while (reader.Read())
                             {

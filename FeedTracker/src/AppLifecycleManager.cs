@@ -23,7 +23,6 @@ namespace FeedTracker
 
         public void OnActivityStarted(Activity activity)
         {
-            Type type = activity.GetType();
             // A reconnect runs only on the first activity start after the app was fully
             // backgrounded, and never while registration is still required.
             if (_numStarted == 0 && !AppGlobal.IsRegistrationRequired)
@@ -38,7 +37,7 @@ namespace FeedTracker
             _numStarted++;
 
             Log.Instance.Trace(string.Format("AppLifecycleManager.OnActivityStarted: {0}, {1} activities active.",
-                                             type.Name, _numStarted));   
+                                             activity.GetType().Name, _numStarted));   
         }
 
         public void OnActivityStopped(Activity activity)

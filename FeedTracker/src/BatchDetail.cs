@@ -265,10 +265,7 @@ namespace FeedTracker
         {
             var result = new List<string>();
 
-            string sDate;
-            DateTime myDateTime = DateTime.Now;
-            sDate = myDateTime.ToString("f");
-            result.Add(String.Format("DATE: {0,-34}", sDate));
+            result.Add(String.Format("DATE: {0,-34}", DateTime.Now.ToString("f")));
             result.Add(String.Format("RECIPE: {0,-32}", _recipeName));
             result.Add(String.Format("AMOUNT/ANIMAL: {0,-25}", TotalRecipeWeightPerHead.ToString(CultureInfo.CreateSpecificCulture("en-US"))));
             result.Add(String.Format("NUMBER OF ANIMALS: {0,-21}", TotalHeads));
@@ -278,14 +275,12 @@ namespace FeedTracker
             foreach (var ing in Ingredients.OrderBy(s => s.SrtNum))
             {
                 var sOOT = ing.IsOutOfTolerance ? "*" : " ";
-                int wtLoaded = ing.WtLoaded;
-                result.Add(String.Format("{0} {1,-20} {2,7} {3,7}  ", sOOT, ing.Ing_Pen, wtLoaded.ToString(), ing.WtAdjusted.ToString()));
+                result.Add(String.Format("{0} {1,-20} {2,7} {3,7}  ", sOOT, ing.Ing_Pen, ing.WtLoaded.ToString(), ing.WtAdjusted.ToString()));
             }
             foreach (var pen in Pens.OrderBy(s => s.SrtNum))
             {
                 var sOOT = pen.IsOutOfTolerance ? "*" : " ";
-                int wtLoaded = pen.WtLoaded;
-                result.Add(String.Format("{0} {1,-20} {2,7} {3,7}  ", sOOT, pen.Ing_Pen, wtLoaded.ToString(), pen.WtAdjusted.ToString()));
+                result.Add(String.Format("{0} {1,-20} {2,7} {3,7}  ", sOOT, pen.Ing_Pen, pen.WtLoaded.ToString(), pen.WtAdjusted.ToString()));
             }
 
             result.Add("----------------------------------------");

@@ -71,9 +71,7 @@ namespace FeedTracker
         /// </summary>
         void _ingOrPen_CheckedChange(object sender, RadioGroup.CheckedChangeEventArgs e)
         {
-            var id = e.CheckedId;
-
-            switch (id)
+            switch (e.CheckedId)
             {
                 case Resource.Id.rbIngredient:
                     _layoutHeadCount.Visibility = ViewStates.Gone;

@@ -25,8 +25,7 @@ namespace FeedTracker
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            View view = inflater.Inflate(Resource.Layout.fragment_ration_name, container, false);
-            return view;
+            return inflater.Inflate(Resource.Layout.fragment_ration_name, container, false);
         }
     }
 }

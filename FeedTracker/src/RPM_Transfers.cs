@@ -260,9 +260,6 @@ namespace FeedTracker
 
         private void ReceiveCompleteHandler(object sender, ElapsedEventArgs e)
         {
-            // Unused; the timeout decision is based on buffer growth, not wall-clock time.
-            DateTime now = DateTime.Now;
-
             if (!_acquiringXml)
             {
                 _timerCheckReceiveComplete.Stop();

@@ -153,7 +153,7 @@ namespace FeedTracker
             adapter.SetDropDownViewResource(Resource.Layout.spinner_ing_pen);
             // Resetting the adapter fires ItemSelected for position 0, which sets
             // _selectedFeedSheet; with an empty list no selection is made.
-            _spinnerIngPen.Adapter = adapter as ISpinnerAdapter;
+            _spinnerIngPen.Adapter = adapter;
         }
          
         protected override void OnResume()
@@ -484,11 +484,9 @@ namespace FeedTracker
 
         private int? GetScaleWeight()
         {
-            var myWeight = CC_Data.CC_Weight;
-
             int? weight = null;
             // Any non-numeric indicator text, including blank or a no-data message, gives null.
-            if (int.TryParse(myWeight, out int result))
+            if (int.TryParse(CC_Data.CC_Weight, out int result))
             {
                 weight = result;
             }

@@ -175,14 +175,14 @@ namespace FeedTracker
 		/// <param name="max"></param>
 		protected override void InitProgressBar(int max = 100)
 		{
-			RunOnUiThread((System.Action)(() =>
+			RunOnUiThread(() =>
 			{
 				pbStatus.Progress = 0;
 				// _maxBytes is assigned inside the UI-thread action. A later IncrementProgressBar
 				// is queued after this one, so its clamp sees the new maximum.
 				_maxBytes = max;
 				pbStatus.Max = _maxBytes;
-			}));
+			});
 		}
 
 		/// <summary>
@@ -193,7 +193,7 @@ namespace FeedTracker
 		/// <param name="done"></param>
 		protected override void IncrementProgressBar(int progress = 0, bool done = false)
 		{
-			RunOnUiThread((System.Action)(() =>
+			RunOnUiThread(() =>
 			{
 				cvProgress.Visibility = ViewStates.Visible;
 
@@ -210,7 +210,7 @@ namespace FeedTracker
 				// Passing done=true shows the card and then hides it in the same action, so a
 				// caller can hide the progress card without setting a value.
 				if (done) cvProgress.Visibility = ViewStates.Gone;
-			}));
+			});
 		}
 
 		protected override void OnResume()
@@ -319,7 +319,7 @@ namespace FeedTracker
 
 		protected override void ToggleButtonStates(Boolean enabled = true)
 		{
-			RunOnUiThread((System.Action)(() =>
+			RunOnUiThread(() =>
 			{
 				btnPushAll.Enabled = enabled;
 				btnPullAll.Enabled = enabled;
@@ -327,7 +327,7 @@ namespace FeedTracker
 				btnRestore.Enabled = enabled;
 				activeListView.Enabled = enabled;
 				Log.Instance.Trace($"SettingsActivity.ToggleButtonStates: Buttons {(enabled ? "enabled" : "disabled")}");
-			}));
+			});
 		}
 
 		protected void timerUpdateUIEvent(object sender, ElapsedEventArgs e)
@@ -539,8 +539,7 @@ namespace FeedTracker
 				UiUpdateSendReceiveStatus("Retrieving settings from cloud...");
 				IncrementProgressBar(25);
 
-				DataSet dsXML;
-				dsXML = new DataSet();
+				DataSet dsXML = new DataSet();
 				DORVILOR_Service myService = new DORVILOR_Service();
 				// The service reports "No Data" and "Not Registered" as plain strings instead of
 				// XML, so they are checked before parsing. The call runs off the UI thread.

@@ -305,17 +305,17 @@ namespace FeedTracker
 
 		protected override void InitProgressBar(int max = 100)
 		{
-			RunOnUiThread((System.Action)(() =>
+			RunOnUiThread(() =>
 			{
 				_pbStatus.Progress = 0;
 				_maxBytes = max;
 				_pbStatus.Max = _maxBytes;
-			}));
+			});
 		}
 
 		protected override void IncrementProgressBar(int progress = 0, bool done = false)
 		{
-			RunOnUiThread((System.Action)(() =>
+			RunOnUiThread(() =>
 			{
 				cvProgress.Visibility = ViewStates.Visible;
 
@@ -329,7 +329,7 @@ namespace FeedTracker
 				}
 
 				if (done) cvProgress.Visibility = ViewStates.Gone;
-			}));
+			});
 		}
 
 		protected override void FnGetListData()
@@ -341,7 +341,7 @@ namespace FeedTracker
 
 			if (dt.Rows.Count > 0)
 			{
-				DataRow dr = dt.Rows[0]; ;
+				DataRow dr = dt.Rows[0];
 
 				// This produces "ID SettingName", the exact form matched by the WHERE clause in
 				// Save_Data.

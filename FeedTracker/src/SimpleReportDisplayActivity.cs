@@ -45,8 +45,7 @@ namespace FeedTracker
 
         private string EmailReport(string address)
         {
-            var emailResult = AppGlobal.Send_Email(address, "FEED Report", _report);
-            return emailResult;
+            return AppGlobal.Send_Email(address, "FEED Report", _report);
         }
     }
 }

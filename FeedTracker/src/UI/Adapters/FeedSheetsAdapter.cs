@@ -32,7 +32,6 @@ namespace FeedTracker.UI.Adapters
             btn_fsi_add.FocusableInTouchMode = false;
             btn_fsi_add.Clickable = true;
 
-            View add_strip = (View)btn_fsi_add;
             GenericOnClickListener click_add = new GenericOnClickListener
             {
                 HandleOnClick = delegate
@@ -54,14 +53,14 @@ namespace FeedTracker.UI.Adapters
                 }
             };
             
-            add_strip.SetOnClickListener(click_add);
+            btn_fsi_add.SetOnClickListener(click_add);
 
 
             var ration_header = row.FindViewById<TextView>(Resource.Id.feedsheetitem_ration);
             // Keeps the layout's normal text colour so a recycled row that was turned dark red can
             // be reset in the else branch.
             int colorHeader = ration_header.CurrentTextColor;
-            ration_header.Text = String.IsNullOrWhiteSpace(item.Recipe) ? "New Recipe" : $"{item.Recipe}"; ;
+            ration_header.Text = String.IsNullOrWhiteSpace(item.Recipe) ? "New Recipe" : $"{item.Recipe}";
             
             //Weight Text
             row.FindViewById<TextView>(Resource.Id.feedsheetitem_wt).Text =

@@ -43,10 +43,9 @@ namespace FeedTracker.UI.Adapters
             deleteButton.SetOnClickListener(click_delete);
 
             ImageButton editButton = row.FindViewById<ImageButton>(Resource.Id.btn_ingpen_edit);
-            View edit_strip = (View)editButton;
-            edit_strip.Focusable = false;
-            edit_strip.FocusableInTouchMode = false;
-            edit_strip.Clickable = false;
+            editButton.Focusable = false;
+            editButton.FocusableInTouchMode = false;
+            editButton.Clickable = false;
             var the_context = context;
             GenericOnClickListener click_edit = new GenericOnClickListener
             {
@@ -59,7 +58,7 @@ namespace FeedTracker.UI.Adapters
                         the_context.StartActivity(intent);
                     }
             };
-            edit_strip.SetOnClickListener(click_edit);
+            editButton.SetOnClickListener(click_edit);
 
             row.FindViewById<TextView>(Resource.Id.ingpenitem_name).Text = $"{item.IngOrPen}";
             // Any line type other than "I" is labelled GRP.
