@@ -228,7 +228,7 @@ namespace FeedTracker
 
             // Text values are quoted with single quotes doubled; Id goes unquoted as an int.
             var updateQuery = string.Format(
-                    sqlText, "Feedsheets",
+                    sqlText, AppGlobal.FeedsheetsTableNameString,
                     EscapeSql(this.Feeding), EscapeSql(this.Recipe), EscapeSql(this.Ing_Pen), EscapeSql(this.Wt), EscapeSql(this.Heads),
                     EscapeSql(this.BatchNum), EscapeSql(this.LineType), EscapeSql(this.Srt), EscapeSql(this.Recd_From_TMR), this.Id);
 

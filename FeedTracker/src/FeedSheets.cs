@@ -83,7 +83,7 @@ namespace FeedTracker
 			{
 				// The row is deleted only if the line is in the in-memory list; Id is an int, so
 				// it is written unquoted.
-				AppGlobal.Run_DB_Update(string.Format("DELETE FROM {0} WHERE Id = {1}", "Feedsheets", currentMealrecord.Id));
+				AppGlobal.Run_DB_Update(string.Format("DELETE FROM {0} WHERE Id = {1}", AppGlobal.FeedsheetsTableNameString, currentMealrecord.Id));
 				FeedSheetList.Remove(currentMealrecord);
 			}
 		}

@@ -105,7 +105,7 @@ namespace FeedTracker
                 // Weight is written with en-US formatting so the decimal point stays "." whatever
                 // the device locale.
                 string sql = string.Format("INSERT INTO {0} (Id, Feeding, Recipe, Ing_Pen, Wt, BatchNum, LineType, Srt, Recd_From_TMR) VALUES (NULL, '{1}', '{2}', '{3}', '{4}', '{5}', '{6}', '{7}', '{8}');",
-                    "Feedsheets", Feeding.ToString(), EscapeSql(Recipe), EscapeSql(item.IngOrPen), item.Wt.ToString(CultureInfo.CreateSpecificCulture("en-US")),
+                    AppGlobal.FeedsheetsTableNameString, Feeding.ToString(), EscapeSql(Recipe), EscapeSql(item.IngOrPen), item.Wt.ToString(CultureInfo.CreateSpecificCulture("en-US")),
                     EscapeSql(BatchNum), EscapeSql(item.LineType), item.Srt.ToString(), RecdFromTmr.ToString());
 
                 AppGlobal.Run_DB_Update(sql);

@@ -119,8 +119,8 @@ namespace FeedTracker
             if (e.ActionId.Equals(Android.Views.InputMethods.ImeAction.Done))
             {
                 var editText = sender as EditText;
-                var inputMethodManager = GetSystemService("input_method") as Android.Views.InputMethods.InputMethodManager;
-                inputMethodManager?.HideSoftInputFromWindow(editText?.WindowToken, 0);
+                var inputMethodManager = GetSystemService(InputMethodService) as Android.Views.InputMethods.InputMethodManager;
+                inputMethodManager?.HideSoftInputFromWindow(editText?.WindowToken, Android.Views.InputMethods.HideSoftInputFlags.None);
                 e.Handled = true;
             }
         }

@@ -50,7 +50,7 @@ namespace FeedTracker
         /// <summary>
         /// Removes only this row, matched by Id; the in-memory list is not changed.
         /// </summary>
-        public void Delete() => AppGlobal.Run_DB_Update($@"DELETE FROM {"Feedsheets"} WHERE Id = {Id}");
+        public void Delete() => AppGlobal.Run_DB_Update($@"DELETE FROM {AppGlobal.FeedsheetsTableNameString} WHERE Id = {Id}");
 
         /// <summary>
         /// Writes back only the sort order; other fields are not saved by this call.

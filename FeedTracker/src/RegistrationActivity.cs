@@ -157,7 +157,7 @@ namespace FeedTracker {
           if (IsValid()) {
             if (await System.Threading.Tasks.Task.Run(() => InternetAccess())) {
               if (CurrentFocus != null) {
-                _imm.HideSoftInputFromWindow(CurrentFocus.WindowToken, 0);
+                _imm.HideSoftInputFromWindow(CurrentFocus.WindowToken, HideSoftInputFlags.None);
               }
               _progressOverlay.AnimateView(Android.Views.ViewStates.Visible, 0.4f, 2);
               DoSubmit();
@@ -172,7 +172,7 @@ namespace FeedTracker {
       _btnAlreadyRegistered.SetOnClickListener(new GenericOnClickListener {
         HandleOnClick = async () => {
           if (CurrentFocus != null) {
-            _imm.HideSoftInputFromWindow(CurrentFocus.WindowToken, 0);
+            _imm.HideSoftInputFromWindow(CurrentFocus.WindowToken, HideSoftInputFlags.None);
           }
           if (await System.Threading.Tasks.Task.Run(() => InternetAccess())) {
             DoEmailVerify();

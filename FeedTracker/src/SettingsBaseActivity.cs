@@ -585,7 +585,7 @@ namespace FeedTracker
                         continue; 
                     }
 
-                    Log.Instance.Trace($"SettingsBaseActivity.SendSettingsToIndicator: Elapsed {stopwatch.Elapsed}, Skipping {settingIndex}, NAK received {3} times: {settings[settingIndex]}");
+                    Log.Instance.Trace($"SettingsBaseActivity.SendSettingsToIndicator: Elapsed {stopwatch.Elapsed}, Skipping {settingIndex}, NAK received 3 times: {settings[settingIndex]}");
                     nakRetry = 0;
                     ++errors;
                     ++settingIndex;
@@ -687,7 +687,7 @@ namespace FeedTracker
                         if (--tries == 0)
                         {
                             Log.Instance.Warn(e,
-                                $"SettingsBaseActivity.SendSingleSetting: {3} tries failed.");
+                                $"SettingsBaseActivity.SendSingleSetting: 3 tries failed.");
                             error = true;
                             break;
                         }

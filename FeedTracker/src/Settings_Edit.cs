@@ -104,7 +104,7 @@ namespace FeedTracker
 			base.OnPause();
 
 			if (_txtEdit != null)
-				_imm.HideSoftInputFromWindow(_txtEdit.WindowToken, 0);
+				_imm.HideSoftInputFromWindow(_txtEdit.WindowToken, HideSoftInputFlags.None);
 		}
 
 		protected override bool IsValid()
@@ -266,7 +266,7 @@ namespace FeedTracker
 						_txtEdit.ShowSoftInputOnFocus = true;
 						// A forced toggle opens the keyboard without waiting for focus. OnPause
 						// hides it again.
-						_imm.ToggleSoftInput(ShowFlags.Forced, 0);
+						_imm.ToggleSoftInput(ShowFlags.Forced, HideSoftInputFlags.None);
 					}
 			}
 			else
