@@ -3,6 +3,7 @@ using Android.Runtime;
 
 namespace Com.Norrezo.Wifi
 {
+    // Metadata.xml XPath interface reference: path="/api/package[@name='com.norrezo.wifi']/interface[@name='CabControlEvents']"
     [global::Android.Runtime.Register("com/norrezo/wifi/CabControlEvents", "", "Com.Norrezo.Wifi.ICabControlEventsInvoker")]
     public partial interface ICabControlEvents : IJavaObject, IDisposable
     {
